@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Layout 3: two two-part operands, then a single value. The answer is a fraction or a whole
+/// number.
+/// </summary>
+public class FormatThree : MonoBehaviour
+{
+    public Text oneNum_1, oneNum_2, symbol_1, secondNum_1, secondNum_2, symbol_2,threeNum;
+    public GameObject resultNum, fraction;
+    public Text resultUpNum, resultDownNum;
+    public void ShowTheFormula(string data)
+    {
+        // Needs at least 7 fields. Field 6 is a single value.
+        string[] _str = data.Split('_');
+        oneNum_1.text = _str[0];
+        oneNum_2.text = _str[1];
+        symbol_1.text = _str[2];
+        secondNum_1.text = _str[3];
+        secondNum_2.text = _str[4];
+        symbol_2.text = _str[5];
+        threeNum.text = _str[6];
+    }
+
+    public void ShowTheResultData(string result)
+    {
+        // Only an '_' after the first character switches to the fraction view.
+        int index = result.IndexOf('_');
+        if (index > 0)
+        {
+            string[] _str = result.Split('_');
+            fraction.SetActive(true);
+            resultNum.SetActive(false);
+            resultUpNum.text = _str[0];
+            resultDownNum.text = _str[1];
+        }
+        else
+        {
+            fraction.SetActive(false);
+            resultNum.SetActive(true);
+            resultNum.GetComponent<Text>().text = result;
+        }
+
+    }
+}
