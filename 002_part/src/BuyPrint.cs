@@ -43,7 +43,7 @@ public class BuyPrint : MonoBehaviour
 
     public void CloseBuyPrint()
     {
-        if(Utils.payInCompute==PayInCompute.EnterCompute)
+        if(Utils.payInCompute==PayStyle.COMPUTE)
         {
             Destroy(GameObject.Find("computePanel"));
             Destroy(gameObject);

@@ -731,7 +731,7 @@ public class Compute_3 : MonoBehaviour
         string[] titleTextArry;
         if(Utils.myCalTye == MyCalculationType.Conversion){
             titleTextArry =  LocaleManager.getLiteral("unitConversionText").Split('|');
-        }else if(Utils.myCalTye == MyCalculationType.Volume){
+        }else if(Utils.myCalTye == MyCalculationType.Calculation){
             titleTextArry =  LocaleManager.getLiteral("volumeText").Split('|');
         }else{
             titleTextArry =  LocaleManager.getLiteral("writtenText").Split('|');

@@ -504,7 +504,7 @@ public class Compute_4 : MonoBehaviour
         {
             bigArrays = LocaleManager.getLiteral("unitConversionText").Split('|');
         }
-        else if (Utils.myCalTye == MyCalculationType.Volume)
+        else if (Utils.myCalTye == MyCalculationType.Calculation)
         {
             bigArrays = LocaleManager.getLiteral("volumeText").Split('|');
         }

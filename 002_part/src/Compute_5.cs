@@ -438,7 +438,7 @@ public class Compute_5 : MonoBehaviour
 		{
 			titleName = LocaleManager.getLiteral("unitConversionText").Split(new char[] { '|' });
 		}
-		else if(Utils.myCalTye == MyCalculationType.Volume)
+		else if(Utils.myCalTye == MyCalculationType.Calculation)
 		{
 			titleName = LocaleManager.getLiteral("volumeText").Split(new char[] { '|' });
 		}

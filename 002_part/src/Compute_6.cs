@@ -609,7 +609,7 @@ public class Compute_6 : MonoBehaviour {
         string[] strWord;
         if (Utils.myCalTye == MyCalculationType.Conversion) {
             strWord = LocaleManager.getLiteral("unitConversionText").Split('|');
-        } else if (Utils.myCalTye == MyCalculationType.Volume) {
+        } else if (Utils.myCalTye == MyCalculationType.Calculation) {
             strWord = LocaleManager.getLiteral("volumeText").Split('|');
         } else {
             strWord = LocaleManager.getLiteral("writtenText").Split('|');

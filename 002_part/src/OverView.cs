@@ -37,7 +37,7 @@ public class OverView : MonoBehaviour
             ShowTheFormula_6();
         }else if(Utils.classIndex==3)
         {
-            if(Utils.isBilling||Utils.errorAndPracice==ErrorAndPracice.Practice) //这是正常练习
+            if(Utils.isBilling||Utils.errorAndPracice==ErrorAndPracice.Pracice) //这是正常练习
             {
                 ShowTheFormula_billing();
             }
@@ -52,7 +52,7 @@ public class OverView : MonoBehaviour
             
         }else if(Utils.classIndex==4)
         {
-            if(Utils.isBilling|| Utils.errorAndPracice == ErrorAndPracice.Practice) //这是正常练习
+            if(Utils.isBilling|| Utils.errorAndPracice == ErrorAndPracice.Pracice) //这是正常练习
             {
                 ShowTheFormula_billing();
             }

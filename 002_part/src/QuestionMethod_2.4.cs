@@ -3,29 +3,8 @@ using UnityEngine;
 /// <summary>
 /// 100以内连加连减
 /// </summary>
-public class QuestionMethod_2 
+public partial class QuestionMethod_2 
 {
-    /// <summary>
-    /// Holds the combined string for the game: question text with spaces in place of each blank,
-    /// then "&amp;", then the layout tag. No accessor for it appears in this class.
-    /// </summary>
-    string problem;
-    /// <summary>
-    /// Expected answers as text. Several blanks are joined with "_" in blank order, for example
-    /// "20_24".
-    /// </summary>
-    public string resultData;
-    /// <summary>
-    /// Display text. Each blank is marked with a circled number (①, ②…) that matches the position
-    /// of its answer in resultData.
-    /// </summary>
-    public string leftData;
-    /// <summary>
-    /// Layout tag. "usually" is used for plain text questions; other values are passed through
-    /// unchanged and also appended to problem after "&amp;".
-    /// </summary>
-    public string rihgtData;
-    public string topicName;
 
     //小红踢毽子踢了32个，小兰踢的比小红多5个，小丽踢的比小兰多2个，算一算小丽踢了（      ）个。
     void AddNumber_5()

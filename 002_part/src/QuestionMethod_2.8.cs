@@ -6,17 +6,6 @@ using System.Linq;
 
 public partial class QuestionMethod_2
 {
-    string topics;
-    string problem;
-    /// <summary>
-    /// 结果输出
-    /// </summary>
-    public string resultData;
-    public string leftData;
-    public string rihgtData;
-    public string topicName;
-    //随机数列表
-    List<int> topicList;
 
     #region 十万以内数的加减法（一）
     #region 一位数、两位数的乘除法（二）

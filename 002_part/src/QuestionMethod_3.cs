@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using static BillingTypeData;
-using static TopicData;
 
 public partial class QuestionMethod_3
 {

@@ -19,7 +19,7 @@ public partial class QuestionMethod_4
         switch (index)
         {
             case 4:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     for (int i = 0; i < num; i++)
                     {
@@ -377,7 +377,7 @@ public partial class QuestionMethod_4
         switch (a)
         {
             case 0:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     Within_100_million_0();
                 }
@@ -392,7 +392,7 @@ public partial class QuestionMethod_4
 
                 break;
             case 1:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     Within_100_million_1();
                 }
@@ -407,7 +407,7 @@ public partial class QuestionMethod_4
 
                 break;
             case 2:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     Within_100_million_2();
                 }
@@ -421,7 +421,7 @@ public partial class QuestionMethod_4
                 }
                 break;
             case 3:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     Within_100_million_3();
 
@@ -432,7 +432,7 @@ public partial class QuestionMethod_4
                 }
                 break;
             case 4:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     Within_100_million_4();
                 }
@@ -451,7 +451,7 @@ public partial class QuestionMethod_4
                 DanYuanLianxi_0();
                 break;
             case 10:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     ThreeNumMultiply_0();
                 }
@@ -461,7 +461,7 @@ public partial class QuestionMethod_4
                 }
                 break;
             case 11:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     ThreeNumMultiply_1();
                 }
@@ -489,25 +489,25 @@ public partial class QuestionMethod_4
                 }
                 break;
             case 20:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     TwoNumDivision_0();
                 }
                 break;
             case 21:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     TwoNumDivision_1();
                 }
                 break;
             case 22:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     TwoNumDivision_2();
                 }
                 break;
             case 23:
-                if (Utils.myCalTye == MyCalculationType.Radio)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     TwoNumDivision_3();
                 }

@@ -197,7 +197,7 @@ public class QuestionMethod_5
         {
             //小数乘法
             case 0:
-                if (Utils.myCalTye == MyCalculationType.Game)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     DecimalMultiplication_0();
                 }else if(Utils.myCalTye == MyCalculationType.Written)
@@ -210,7 +210,7 @@ public class QuestionMethod_5
                 }
                 break;
             case 1:
-                if (Utils.myCalTye == MyCalculationType.Game)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     DecimalMultiplication_1();
                 }
@@ -220,7 +220,7 @@ public class QuestionMethod_5
                 }
                     break;
             case 2:
-                if (Utils.myCalTye == MyCalculationType.Game)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     DecimalMultiplication_2();
                 }
@@ -255,7 +255,7 @@ public class QuestionMethod_5
                 break;
                 //小数除法
             case 10:
-                if (Utils.myCalTye == MyCalculationType.Game)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     DecimalDivision_0();
                 }
@@ -269,7 +269,7 @@ public class QuestionMethod_5
                 }
                 break;
             case 11:
-                if (Utils.myCalTye == MyCalculationType.Game)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                 {
                     DecimalDivision_1();
                 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using QUALERIA;
 
 public class QuestionMethod_6 
 {
@@ -225,17 +224,17 @@ public class QuestionMethod_6
         switch (titleIndex)
         {
             case 0:
-                if (Utils.myCalTye == MyCalculationType.JiSuan)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                     FractionMultiplication_0();
                 else if (Utils.myCalTye == MyCalculationType.Written)
                     FractionDivision();
                 break;
             case 1:
-                if (Utils.myCalTye == MyCalculationType.JiSuan)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                     FractionMultiplication_1();
                 break;
             case 2:
-                if (Utils.myCalTye == MyCalculationType.JiSuan)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                     FractionMultiplication_2();
                 break;
             case 3:
@@ -248,7 +247,7 @@ public class QuestionMethod_6
                 DanYuanLianxi_0();
                 break;
             case 10:
-                if (Utils.myCalTye == MyCalculationType.JiSuan)
+                if (Utils.myCalTye == MyCalculationType.Calculation)
                     FractionDivision_0();
                 else if (Utils.myCalTye == MyCalculationType.Written)
                     Percentage();

@@ -21,7 +21,7 @@ public class chooseWhichOneClick : MonoBehaviour
         mParent=GameObject.Find("aContent");
         // classIndex counts from 1, hence the -1 when indexing the name table.
         title.text = Utils.classNameAll[Utils.classIndex-1]+ Utils.volumeNameAll[Utils.volumeIndex];
-        if(Utils.myCalTye == MyCalculationType.Volume){
+        if(Utils.myCalTye == MyCalculationType.Calculation){
             mText=LocaleManager.getLiteral("volumeText").Split('|');
         }else if(Utils.myCalTye == MyCalculationType.Conversion){
             mText=LocaleManager.getLiteral("unitConversionText").Split('|');
@@ -41,7 +41,7 @@ public class chooseWhichOneClick : MonoBehaviour
     //上册
     void CreateTopicTitle_one()
     {
-        if(Utils.myCalTye == MyCalculationType.Volume){
+        if(Utils.myCalTye == MyCalculationType.Calculation){
             //册单元
             for (int i = 0; i < Utils.volumeSize_1[Utils.classIndex-1]; i++)
             {
@@ -76,7 +76,7 @@ public class chooseWhichOneClick : MonoBehaviour
     //下册
     void CreateTopicTitle_two()
     {
-        if(Utils.myCalTye == MyCalculationType.Volume){
+        if(Utils.myCalTye == MyCalculationType.Calculation){
             for (int i = Utils.volumeSize_1[Utils.classIndex-1]; i < mText.Length; i++)
             {
                 NewTipsWay(mText[i]);

@@ -1,4 +1,3 @@
-using HelpModuleRole;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

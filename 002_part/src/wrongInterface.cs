@@ -33,7 +33,7 @@ public class wrongInterface : MonoBehaviour
         {
             _chapterPanel.SetActive(true);
             _tips.SetActive(false);
-            if (Utils.myCalTye == MyCalculationType.Volume)
+            if (Utils.myCalTye == MyCalculationType.Calculation)
             {
                 SortTheData("volumeText");
             }
