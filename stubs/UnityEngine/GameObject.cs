@@ -42,18 +42,20 @@ namespace UnityEngine
         {
             get
             {
-                if (destroyed || isAsset)
+                if (destroyed)
                 {
                     return false;
                 }
-                for (Transform t = rect; t != null; t = t.parentField)
+                Transform t = rect;
+                for (; t.parentField != null; t = t.parentField)
                 {
                     if (!t.gameObjectField.activeSelfField)
                     {
                         return false;
                     }
                 }
-                return true;
+                // Only the top of a tree says whether it is in the scene or a loaded prefab.
+                return t.gameObjectField.activeSelfField && !t.gameObjectField.isAsset;
             }
         }
 
@@ -293,6 +295,12 @@ namespace UnityEngine
         {
             GameObject go = gameObjectField;
             bool before = go.activeInHierarchy;
+            Transform top = this;
+            while (top.parentField != null)
+            {
+                top = top.parentField;
+            }
+            bool asset = top.gameObjectField.isAsset;
             if (parentField != null)
             {
                 parentField.children.Remove(this);
@@ -305,11 +313,14 @@ namespace UnityEngine
             if (newParent != null)
             {
                 newParent.children.Add(this);
-                go.isAsset = newParent.gameObjectField.isAsset;
             }
-            else if (!go.isAsset)
+            else
             {
-                Scene.roots.Add(go);
+                go.isAsset = asset;
+                if (!asset)
+                {
+                    Scene.roots.Add(go);
+                }
             }
             Scene.ActiveChanged(go, before);
         }

@@ -48,7 +48,10 @@ namespace UnityEngine
                 if (!cache.TryGetValue(file, out asset))
                 {
                     asset = Read(file, kind.Value);
-                    asset.name = Path.GetFileName(path);
+                    if (!(asset is GameObject))
+                    {
+                        asset.name = Path.GetFileName(path);
+                    }
                     cache[file] = asset;
                 }
                 return asset;
