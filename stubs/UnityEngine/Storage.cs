@@ -1,6 +1,9 @@
 // Stand-in for the Unity engine: PlayerPrefs, kept in a file under persistentDataPath so that
 // settings and purchases last between runs as on a phone, and JsonUtility, which hands on to LitJson.
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -114,9 +117,37 @@ namespace UnityEngine
             return JsonMapper.ToJson(obj);
         }
 
+        /// <summary>As Unity, an object read back has "" for a null string and an empty list for a null list.</summary>
         public static T FromJson<T>(string json)
         {
-            return JsonMapper.ToObject<T>(json);
+            T obj = JsonMapper.ToObject<T>(json);
+            Fill(obj);
+            return obj;
+        }
+
+        static void Fill(object obj)
+        {
+            if (obj == null || obj is string || obj.GetType().IsPrimitive)
+            {
+                return;
+            }
+            if (obj is IList list)
+            {
+                foreach (object item in list)
+                {
+                    Fill(item);
+                }
+                return;
+            }
+            foreach (FieldInfo f in obj.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                Type type = f.FieldType;
+                if (f.GetValue(obj) == null && (type == typeof(string) || typeof(IList).IsAssignableFrom(type) && !type.IsArray || type.IsDefined(typeof(SerializableAttribute), false)))
+                {
+                    f.SetValue(obj, type == typeof(string) ? "" : Activator.CreateInstance(type));
+                }
+                Fill(f.GetValue(obj));
+            }
         }
     }
 }
