@@ -249,10 +249,10 @@ public class NumCompute : MonoBehaviour
         isNextQuestion = true;
         // A skipped question is stored with an empty "(   )" slot in place of an answer and always
         // counts as wrong, in both the record list and the error list.
-        topicList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "0");
+        topicList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "|0");
         Debug.Log(leftQues + "|(   )|" + rightQues + "|" + resultData + "0");
         boolList.Add("0");
-        _errorList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "0");
+        _errorList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "|0");
         NextQuestion();
     }
     public void DeleteTextBtn()

@@ -335,7 +335,8 @@ public class OverView : MonoBehaviour
 
     public void AnswerTheQuestionAgain()
     {
-        GameObject objComputePanel = Instantiate(Resources.Load<GameObject>("Prefabs/computePanel"));
+        GameObject objComputePanel = Instantiate(Resources.Load<GameObject>("Prefabs/computePanel_" + Utils.classIndex));
+        objComputePanel.name = "computePanel";
         objComputePanel.transform.SetParent(GameObject.Find("Canvas").transform, false);
         objComputePanel.transform.localPosition = new Vector3(0, 0, 0);
         objComputePanel.transform.localScale = new Vector3(1, 1, 1);

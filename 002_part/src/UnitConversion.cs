@@ -167,10 +167,10 @@ public class UnitConversion : MonoBehaviour
         isNextQuestion = true;
         // A skipped question is stored with a blank symbol and counted as wrong in both the record
         // list and the error list.
-        topicList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "2");
+        topicList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "|2");
         Debug.Log(leftQues + "|(   )|" + rightQues + "|" + resultData + "2");
         boolList.Add("0");
-        _errorList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "2");
+        _errorList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "|2");
         NextQuestion();
     }
 
