@@ -69,6 +69,19 @@ public class Drill6Tests
     }
 
     [Fact]
+    public void ConfirmWithNothingTypedMarksNothing()
+    {
+        Game.Start(grade: 6);
+        Game.Click("startBtn");
+        Game.Click("confirmBtn");
+        Game.Click("key1");
+        Game.Click("deleteBtn");
+        Game.Click("confirmBtn");
+        Assert.Equal("1/10", Game.Text("remainNum"));
+        Assert.Null(GameObject.Find("rightOrWrongImage"));
+    }
+
+    [Fact]
     public void EveryLayoutTheGeneratorPicksShowsItsQuestionAndAnswer()
     {
         Game.Start(grade: 6);

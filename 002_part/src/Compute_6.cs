@@ -62,7 +62,7 @@ public class Compute_6 : MonoBehaviour {
     private AudioClip aduioWrong;
     private QuestionMethod_6 question;
     private int enterIndex;
-    private string resultStr;
+    private string resultStr = "";
 
     private int correctNum;
     private int wrongNum;
@@ -403,6 +403,7 @@ public class Compute_6 : MonoBehaviour {
      * */
     public void DeleteTextBtn() {
         inputNum.text = "";
+        resultStr = "";
         enterIndex = 0;
         string[] strArr = leftQues.Split('_');
         int i = resultData.IndexOf('_');       
