@@ -117,7 +117,7 @@ namespace UnityEngine
             {
                 return;
             }
-            foreach (GameObject o in Subtree(go, true))
+            foreach (GameObject o in Subtree(go, after))
             {
                 foreach (Component c in o.components.ToArray())
                 {
