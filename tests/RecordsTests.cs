@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
@@ -61,14 +63,38 @@ public class RecordsTests
         Assert.Empty(Host.Errors);
     }
 
+    /// <summary>Plays the open row's drill from the start screen: the first answer right when asked, the rest skipped.</summary>
+    static void Drill(bool firstRight)
+    {
+        Game.Click("startBtn");
+        if (firstRight)
+        {
+            object screen = GameObject.Find("Compute_1").GetComponent<Compute_1>();
+            foreach (char c in (string)typeof(Compute_1).GetField("resultData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen))
+            {
+                Game.Click("key" + c);
+            }
+            Game.Click("confirmBtn");
+        }
+        while (GameObject.Find("computePanel") != null)
+        {
+            Game.Click("skipBtn");
+        }
+        Game.Click("closeOverBtn");
+    }
+
     [Fact]
     public void AfterTwoDrillsThePageShowsTotalsADateAndARowPerDrillNewestFirst()
     {
-        OpenPage(1, Drill("新", 2, 1, "5月3日"), Drill("旧", 1, 1, "5月3日"));
-        Assert.Equal("我的练习（已练5题，其中3题答对）", Game.Text("myPracticeText"));
-        Assert.Equal("5月3日,PracticePre_0:新,PracticePre_1:旧", Page());
-        Assert.Equal("答对2题（共3题）", Game.Text("PracticePre_0/rightText"));
-        Assert.Equal("用时1分5秒", Game.Text("PracticePre_0/useTimeText"));
+        Game.Start(grade: 1);
+        Drill(false);
+        Drill(true);
+        Game.Click("recordsBtn");
+        Assert.Equal("我的练习（已练20题，其中1题答对）", Game.Text("myPracticeText"));
+        string day = DateTime.Now.Month + "月" + DateTime.Now.Day + "日";
+        Assert.Equal(day + ",PracticePre_0:" + Utils.topicTitle + ",PracticePre_1:" + Utils.topicTitle, Page());
+        Assert.Equal("答对1题（共10题）", Game.Text("PracticePre_0/rightText"));
+        Assert.Equal("答对0题（共10题）", Game.Text("PracticePre_1/rightText"));
         Assert.Null(GameObject.Find("tipsText"));
         Assert.Empty(Host.Errors);
     }
