@@ -350,8 +350,8 @@ public class UnitError : MonoBehaviour
 
         if(SelectedDataList.Count>0){
             string mTitle=SelectedDataList[0].errorTitleName;
-            // Output is "grade/unitTitle/" followed by each question joined without separators,
-            // and is only written to the log.
+            // Output is "grade/unitTitle/" followed by each question joined without separators;
+            // it goes to the host's printer as the worksheet print does, and to the log.
             string printContent=Utils.classIndex+"/"+mTitle+"/";
             for (int i = 0; i < SelectedDataList.Count; i++)
             {
@@ -362,6 +362,7 @@ public class UnitError : MonoBehaviour
                     printContent+=title;
                 }
             }
+            AndroidManager.GetInstance().PrintTheTitle(printContent);
             Debug.Log(printContent);
         }else{
             btnTips.SetActive(true);

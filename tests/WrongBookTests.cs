@@ -1,0 +1,180 @@
+// The wrong-question book from the start screen: browse units and topics, redo, print, the tips.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class WrongBookTests
+{
+    /// <summary>One topic's wrong questions as the 口算 drills save them (unit = idx/10); names are filled in by Seed.</summary>
+    static ErrorData Topic(int idx, params string[] records)
+    {
+        return new ErrorData { errorTitleIndex = idx / 10, errorTopicIndex = idx, errorRecordList = records.ToList() };
+    }
+
+    /// <summary>Starts that grade with Error_GRADE.json holding these topics, written as the drill scripts write it.</summary>
+    static string Seed(int grade, params ErrorData[] topics)
+    {
+        string folder = Game.Start(grade: grade);
+        foreach (ErrorData topic in topics)
+        {
+            topic.errorTitleName = LocaleManager.getLiteral("volumeText").Split('|')[topic.errorTitleIndex];
+            topic.errorTopicName = LocaleManager.getLiteral("volumeText_" + topic.errorTitleIndex).Split('|')[topic.errorTopicIndex % 10];
+        }
+        File.WriteAllText(Path.Combine(folder, "Error_" + grade + ".json"), JsonUtility.ToJson(new ErrorDataList { ErrorJson = topics.ToList() }), Encoding.UTF8);
+        return Game.Start(folder);
+    }
+
+    static List<ErrorData> Saved(string folder, int grade)
+    {
+        return JsonUtility.FromJson<ErrorDataList>(File.ReadAllText(Path.Combine(folder, "Error_" + grade + ".json"))).ErrorJson;
+    }
+
+    /// <summary>What the list under CONTENT shows, one entry a row: its first Text, and the second when it has one.</summary>
+    static string Rows(string content)
+    {
+        Transform list = GameObject.Find(content).transform;
+        return string.Join(",", Enumerable.Range(0, list.childCount).Select(i => list.GetChild(i).GetComponentsInChildren<Text>())
+            .Select(t => t[0].text + (t.Length > 1 ? ":" + t[1].text : "")));
+    }
+
+    /// <summary>Types the answer on the redo keypad (a grade-6 fraction's bar comes by itself) and confirms it.</summary>
+    static void Answer(string typed)
+    {
+        foreach (char c in typed.Replace("_", ""))
+        {
+            Assert.True(Host.Click(c == '<' ? "lessBtn" : c == '>' ? "moreBtn" : c == '=' ? "equalBtn" : c == '.' ? "pointKey" : "key" + c));
+        }
+        Host.Click("confirmBtn");
+        Host.Run(0.2f);
+    }
+
+    static void OpenUnit()
+    {
+        Game.Click("wrongBookBtn");
+        Game.Click("unitPrefab(Clone)");
+    }
+
+    [Fact]
+    public void TheBookListsUnitsWithTheirCountsAndAUnitItsTopicsAndQuestions()
+    {
+        Seed(1, Topic(0, "1 + 1 =|(   )||2|0", "2 + 3 =|4||5|0"), Topic(10, "6 + 3 =|(   )||9|0"), Topic(1, "4 - 1 =|2||3|0"));
+        string[] units = LocaleManager.getLiteral("volumeText").Split('|');
+        string[] topics = LocaleManager.getLiteral("volumeText_0").Split('|');
+        Game.Click("wrongBookBtn");
+        Assert.Null(GameObject.Find("wrongTips"));
+        Assert.Equal(units[0] + ":3道错题," + units[1] + ":1道错题", Rows("Content_Wrong"));
+        Game.Click("unitPrefab(Clone)");
+        Assert.Equal(new[] { units[0], "共3道题", "全选（已选择0道题）" }, new[] { Game.Text("unitName"), Game.Text("unitTotal"), Game.Text("chooseNumText") });
+        Assert.Equal(topics[0] + ",1 + 1 =(   ),2 + 3 =(   )," + topics[1] + ",4 - 1 =(   )", Rows("Content_Unit"));
+        Game.Click("topicToggle");
+        Assert.Equal("全选（已选择2道题）", Game.Text("chooseNumText"));
+        Game.Click("closeUnitBtn");
+        Assert.Null(GameObject.Find("unitPanel"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void RedoingGradeSixFractionsRemovesTheRightOneAndKeepsTheWrongOne()
+    {
+        Game.Start(grade: 6);
+        var question = new QuestionMethod_6();
+        var records = new string[2];
+        while (records.Any(r => r == null))
+        {
+            question.CallTheCorrespondingMethod(0);
+            records[question.resultData.Contains("_") ? 0 : 1] = question.leftData + "||" + question.rihgtData + "|" + question.resultData;
+        }
+        string folder = Seed(6, Topic(0, records));
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        Assert.Equal("1/2", Game.Text("remainNum"));
+        string fraction = records[0].Split('|')[3];
+        Answer(fraction);
+        Assert.Equal(fraction.Replace("_", "\n—\n"), Game.Text("inputNum"));
+        Assert.Equal("right", GameObject.Find("rightOrWrongImage").GetComponent<Image>().sprite.name);
+        Host.Run(0.8f);
+        Answer(records[1].Split('|')[3] + "1");
+        Assert.Equal("wrong", GameObject.Find("rightOrWrongImage").GetComponent<Image>().sprite.name);
+        Host.Run(0.8f);
+        Assert.Null(GameObject.Find("computePanel"));
+        Assert.Equal(new[] { "错题集修正", "2", "1" }, new[] { Game.Text("title_1"), Game.Text("totalNumber"), Game.Text("rightNum") });
+        Assert.Equal(new[] { records[1] }, Saved(folder, 6).Single().errorRecordList);
+        Assert.False(Utils.isError);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void PrintHandsTheChosenTopicsQuestionsToThePrinter()
+    {
+        Seed(2, Topic(0, "46 + 41 =|(   )||87|0", "70 + 1 =|7||71|0"), Topic(1, "52 - 6 =|(   )||46|0"));
+        OpenUnit();
+        Game.Click("topicToggle");
+        Game.Click("printBtn");
+        Assert.Equal("printTitle(2/" + LocaleManager.getLiteral("volumeText").Split('|')[0] + "/46 + 41 =(   )70 + 1 =(   ))", Host.AndroidCalls.Last());
+        Assert.Null(GameObject.Find("btnTips"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void WithNothingChosenRedoAndPrintShowTheirTipForTwoSeconds()
+    {
+        Seed(1, Topic(0, "1 + 1 =|(   )||2|0"));
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("selectAll");
+        Assert.Equal("全选（已选择0道题）", Game.Text("chooseNumText"));
+        Game.Click("redoBtn");
+        Assert.Equal("未选择练习的题目哦！", Game.Text("btnTipsText"));
+        Host.Run(0.9f);
+        Assert.NotNull(GameObject.Find("btnTips"));
+        Host.Run(0.2f);
+        Assert.Null(GameObject.Find("btnTips"));
+        Game.Click("printBtn");
+        Assert.Equal("未选择打印的题目哦！", Game.Text("btnTipsText"));
+        Host.Run(1.1f);
+        Assert.Null(GameObject.Find("btnTips"));
+        Assert.Null(GameObject.Find("computePanel"));
+        Assert.DoesNotContain(Host.AndroidCalls, c => c.StartsWith("printTitle"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void RightAnswersRemoveTheirRecordsAndEmptiedTopicsAndUnitsLeaveTheBook()
+    {
+        string folder = Seed(2, Topic(0, "46 + 41 =|(   )||87|0", "70 + 1 =|7||71|0"), Topic(1, "52 - 6 =|(   )||46|0"), Topic(10, "8 + 9 =|(   )||17|0"));
+        string[] units = LocaleManager.getLiteral("volumeText").Split('|');
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        foreach (string typed in new[] { "87", "70", "46" })
+        {
+            Answer(typed);
+            Host.Run(0.8f);
+        }
+        Assert.Equal("2", Game.Text("rightNum"));
+        List<ErrorData> left = Saved(folder, 2);
+        Assert.Equal(new[] { "70 + 1 =|7||71|0", "8 + 9 =|(   )||17|0" }, left.SelectMany(t => t.errorRecordList));
+        Assert.Equal(new[] { 0, 10 }, left.Select(t => t.errorTopicIndex));
+        Game.Click("closeOverBtn");
+        Game.Click("closeWrongBtn");
+        Game.Click("wrongBookBtn");
+        Assert.Equal(units[0] + ":1道错题," + units[1] + ":1道错题", Rows("Content_Wrong"));
+
+        Game.Click("unitPrefab(Clone)");
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        Answer("71");
+        Host.Run(0.8f);
+        Assert.Equal(new[] { 10 }, Saved(folder, 2).Select(t => t.errorTopicIndex));
+        Game.Click("closeOverBtn");
+        Game.Click("closeWrongBtn");
+        Game.Click("wrongBookBtn");
+        Assert.Equal(units[1] + ":1道错题", Rows("Content_Wrong"));
+        Assert.Empty(Host.Errors);
+    }
+}
