@@ -463,7 +463,9 @@ public class ErrorCompute_3 : MonoBehaviour
         isNextQuestion = true;
         rightOrWrongImage.SetActive(true);
 
-        topicList.Add(leftQues + "|" + s2 + "|" + rightQues + "|" + resultData + "|" + flag);
+        // The "u" at [Len-2] marks a plain question for OverView.ShowTheFormulaErrorPanel, as
+        // ErrorCompute_4 writes it; billing lines carry "b" there.
+        topicList.Add(leftQues + "|" + s2 + "|" + rightQues + "|u|" + resultData);
         // A '?' in the expected answer separates two accepted forms. Only the text before and
         // after the first '?' is compared, so a match with either one counts as right. The check
         // only runs when '?' is not the first character.
@@ -522,7 +524,8 @@ public class ErrorCompute_3 : MonoBehaviour
         isNextQuestion = true;//可以转跳下一页面
         rightOrWrongImage.SetActive(true);
 
-        topicList.Add(leftQues + "|" + str + "|" + rightQues + "|" + resultData + "|" + flag);
+        // Marked "u" as in the fraction case above.
+        topicList.Add(leftQues + "|" + str + "|" + rightQues + "|u|" + resultData);
         if (resultData.Equals(str))
         {
             correctNum++;
