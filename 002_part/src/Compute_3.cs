@@ -337,6 +337,7 @@ public class Compute_3 : MonoBehaviour
                 inputDown ="";
             });
         }else{
+            isFraction = false;
             fraction.SetActive(false);
         }
     }

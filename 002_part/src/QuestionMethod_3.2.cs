@@ -111,7 +111,7 @@ public partial class QuestionMethod_3 {
                 this.leftData = num4 + "    " + num3 + "    \n— - — = \n" + num2 + "    " + num2 + "    _0";
                 this.rihgtData = "";
                 this.resultData = ResultStr(num4 - num3, num2);
-                this.problem = num3 + "      " + num4 + "     \n     — - — = \n" + num2 + "      " + num2 + "     ";
+                this.problem = num4 + "      " + num3 + "     \n     — - — = \n" + num2 + "      " + num2 + "     ";
             }
         }
         else {
@@ -551,6 +551,7 @@ public partial class QuestionMethod_3 {
             }
             else {
                 this.rihgtData = $"{num}{strArray[3]}";
+                num2 *= (int)UnityEngine.Mathf.Pow(10f, (float)num3);
                 if (num2 > num) {
                     this.resultData = ($">");
                 }
@@ -988,6 +989,7 @@ public partial class QuestionMethod_3 {
             this.problem = num4 + "角 (      ) " + b + "角";
             this.leftData = num4 + "角_1";
             this.rihgtData = b + "角";
+            num5 = b;
         }
         if (num4 > num5) {
             this.resultData = ">";
