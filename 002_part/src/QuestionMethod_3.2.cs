@@ -111,7 +111,7 @@ public partial class QuestionMethod_3 {
                 this.leftData = num4 + "    " + num3 + "    \n— - — = \n" + num2 + "    " + num2 + "    _0";
                 this.rihgtData = "";
                 this.resultData = ResultStr(num4 - num3, num2);
-                this.problem = num3 + "      " + num4 + "     \n     — - — = \n" + num2 + "      " + num2 + "     ";
+                this.problem = num4 + "      " + num3 + "     \n     — - — = \n" + num2 + "      " + num2 + "     ";
             }
         }
         else {

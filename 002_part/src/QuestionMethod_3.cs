@@ -614,7 +614,7 @@ public partial class QuestionMethod_3
                 Division_1();
                 if (i == nn)
                 {
-                    topics += bigNameData0[1] + ";" + problem + ";";
+                    topics += "|" + bigNameData0[1] + ";" + problem + ";";
                 }
                 else
                     topics += problem + ";";

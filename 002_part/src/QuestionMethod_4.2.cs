@@ -159,7 +159,7 @@ public partial class QuestionMethod_4:MonoBehaviour{
 		}
 
 		String[] name = LocaleManager.getLiteral("writtenText_1").Split('|');
-		topicName = name[type - 1];
+		topicName = name[(type + 2) % 4];
 	}
 	/// <summary>
 	/// 公顷和平方千米

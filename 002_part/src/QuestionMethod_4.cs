@@ -320,7 +320,7 @@ public partial class QuestionMethod_4
             }
             else if (i < v * 3 && i >= v * 2)
             {
-                TwoNumDivision_3();
+                TwoNumDivision_2();
 
                 if (i == v * 2)
                 {
@@ -333,7 +333,7 @@ public partial class QuestionMethod_4
             }
             else if (i < v * 4 && i >= v * 3)
             {
-                TwoNumDivision_4();
+                TwoNumDivision_3();
 
                 if (i == v * 3)
                 {
