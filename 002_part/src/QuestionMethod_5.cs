@@ -340,7 +340,9 @@ public class QuestionMethod_5
         //随机产生被乘的数
         first = number(Random.Range(5, 81));
         //产生算式
-        double first_d = Mathf.Round(first) / Mathf.Pow(10, last);
+        // The quotient is taken in double (System.Math.Pow), so the double local holds the plain
+        // decimal, e.g. 4.7; a float quotient widened to double would show 4.69999980926514.
+        double first_d = Mathf.Round(first) / System.Math.Pow(10, last);
         problem = first_d + " × " + second + " = ";
         leftData = first_d + " × " + second + " = " + "(";
         rihgtData = ")";
@@ -363,8 +365,8 @@ public class QuestionMethod_5
         int second = Random.Range(3, 9);
         int last = Random.Range(1, 3);
         //产生算式
-        double first_d = Mathf.Round(first) / Mathf.Pow(10, last);
-        double second_d = Mathf.Round(second) / 10;
+        double first_d = Mathf.Round(first) / System.Math.Pow(10, last);
+        double second_d = Mathf.Round(second) / 10.0;
         problem = first_d + " × " + second_d + " = ";
         leftData = first_d + " × " + second_d + " = " + "(";
         rihgtData = ")";
@@ -388,8 +390,8 @@ public class QuestionMethod_5
         //第一个几
         int second_1 = Random.Range(0, 4);
         int first = Random.Range(1, 3);
-         double first_1 = Mathf.Round(firstRandom) / Mathf.Pow(10, second_1);
-         double second_2 = Mathf.Round(secondRandom) / Mathf.Pow(10, first);
+         double first_1 = Mathf.Round(firstRandom) / System.Math.Pow(10, second_1);
+         double second_2 = Mathf.Round(secondRandom) / System.Math.Pow(10, first);
 
         if (kind == 0)
         {
@@ -489,7 +491,7 @@ public class QuestionMethod_5
             last = Random.Range(1, 4);
         }
         //产生算式
-        double first = Mathf.Round(firstData) / Mathf.Pow(10, last); ;
+        double first = Mathf.Round(firstData) / System.Math.Pow(10, last); ;
         problem = first + " × " + second + " = ";
         leftData = first + " × " + second + " = " + "(";
         rihgtData = ")";
@@ -510,8 +512,8 @@ public class QuestionMethod_5
         int last_2 = Random.Range(1, 4);
 
         //产生算式
-        double first_1 = Mathf.Round(first) / Mathf.Pow(10, last_1);
-        double second_2 = Mathf.Round(second) / Mathf.Pow(10, last_2);
+        double first_1 = Mathf.Round(first) / System.Math.Pow(10, last_1);
+        double second_2 = Mathf.Round(second) / System.Math.Pow(10, last_2);
         problem = first_1 + " × " + second_2 + " = ";
         leftData = first_1 + " × " + second_2 + " = " + "(";
         rihgtData = ")";
@@ -1224,8 +1226,9 @@ public class QuestionMethod_5
         other = Random.Range(1, 3);
         if (random == 1)
         {
+            // As above, the double quotient makes 9.07 × 1000 print 9070, not 9069.99969482422.
             randomNumber = Random.Range(0, 3);
-            double numberRanDou = Mathf.Round(Random.Range(11, 1000)) / Mathf.Pow(10, randomNumber);
+            double numberRanDou = Mathf.Round(Random.Range(11, 1000)) / System.Math.Pow(10, randomNumber);
             if (other == 1)
             {
                 problem = numberRanDou + dw[0] + "=(       )" + dw[1];
@@ -1247,7 +1250,7 @@ public class QuestionMethod_5
         else if (random == 2)
         {
             randomNumber = Random.Range(0, 3);
-            double numberRanDou = Mathf.Round(Random.Range(11, 1000)) / Mathf.Pow(10, randomNumber);
+            double numberRanDou = Mathf.Round(Random.Range(11, 1000)) / System.Math.Pow(10, randomNumber);
             problem = numberRanDou + dw[1] + "=(       )" + dw[2];
             resultData = "" + numberRanDou * 1000;
             leftData = numberRanDou + dw[1] + "=(";
@@ -1297,7 +1300,7 @@ public class QuestionMethod_5
         if (random == 1)
         {
             randomNumber = Random.Range(0, 3);
-            double numberRanDou = Mathf.Round(Random.Range(11, 1000)) / Mathf.Pow(10, randomNumber);
+            double numberRanDou = Mathf.Round(Random.Range(11, 1000)) / System.Math.Pow(10, randomNumber);
             if (other == 1)
             {
                 problem = numberRanDou + dw[0] + "=(       )" + dw[1];
@@ -1319,7 +1322,7 @@ public class QuestionMethod_5
         else if (random == 2)
         {
             randomNumber = Random.Range(0, 3);
-            double numberRanDou = Mathf.Round(Random.Range(11, 1000)) / Mathf.Pow(10, randomNumber);
+            double numberRanDou = Mathf.Round(Random.Range(11, 1000)) / System.Math.Pow(10, randomNumber);
             problem = numberRanDou + dw[1] + "=(       )" + dw[2];
             resultData = "" + numberRanDou * 100;
             leftData = numberRanDou + dw[1] + "=(";
@@ -1397,7 +1400,7 @@ public class QuestionMethod_5
         {
             first = Random.Range(0, 4);
             s = Random.Range(11, 1000);
-            double firstDouble = Mathf.Round(s) / Mathf.Pow(10, first);
+            double firstDouble = Mathf.Round(s) / System.Math.Pow(10, first);
             int kind = Random.Range(0, 2);
             if (kind == 0)
             {
