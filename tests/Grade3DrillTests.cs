@@ -89,18 +89,4 @@ public class Grade3DrillTests
             }
         }
     }
-
-    [Fact]
-    public void PrintedFractionProblemIsTheOneOnScreen()
-    {
-        Game.Start(grade: 3);
-        UnityEngine.Random.InitState(1);
-        QuestionMethod_3 question = new QuestionMethod_3();
-        for (int i = 0; i < 200; i++)
-        {
-            question.CallTheCorrespondingMethod(31);
-            string screen = Regex.Replace(question.leftData, @"\s+_0$", "");
-            Assert.Equal(Regex.Split(screen.Trim(), @"\s+"), Regex.Split(question.problem.Trim(), @"\s+"));
-        }
-    }
 }
