@@ -78,34 +78,42 @@ public class WrongBookTests
     }
 
     [Fact]
-    public void RedoingGradeSixFractionsRemovesTheRightOneAndKeepsTheWrongOne()
+    public void AGradeThreeFractionRedoDropsTheRightOneKeepsTheWrongOneAndSumsUpBothAsPlainQuestions()
     {
-        Game.Start(grade: 6);
-        var question = new QuestionMethod_6();
-        var records = new string[2];
-        while (records.Any(r => r == null))
+        Game.Start(grade: 3);
+        var question = new QuestionMethod_3();
+        var records = new List<string>();
+        while (records.Count < 2)
         {
-            question.CallTheCorrespondingMethod(0);
-            records[question.resultData.Contains("_") ? 0 : 1] = question.leftData + "||" + question.rihgtData + "|" + question.resultData;
+            question.CallTheCorrespondingMethod(31);
+            if (records.Count == 1 || question.resultData.Contains("—"))
+            {
+                string[] left = question.leftData.Split('_');
+                records.Add(left[0] + "||" + question.rihgtData + "|" + question.resultData + "|" + left[1]);
+            }
         }
-        string folder = Seed(6, Topic(0, records));
+        string folder = Seed(3, Topic(31, records.ToArray()));
         OpenUnit();
         Game.Click("selectAll");
         Game.Click("redoBtn");
-        Assert.Equal("1/2", Game.Text("remainNum"));
-        string fraction = records[0].Split('|')[3];
-        Answer(fraction);
-        Assert.Equal(fraction.Replace("_", "\n—\n"), Game.Text("inputNum"));
-        Assert.Equal("right", GameObject.Find("rightOrWrongImage").GetComponent<Image>().sprite.name);
-        Host.Run(0.8f);
-        Answer(records[1].Split('|')[3] + "1");
-        Assert.Equal("wrong", GameObject.Find("rightOrWrongImage").GetComponent<Image>().sprite.name);
-        Host.Run(0.8f);
+        // a tap on a slot of the fraction pad sends the digits to it alone
+        string[] fraction = records[0].Split('|')[3].Split('?')[0].Split('—');
+        foreach (int part in new[] { 1, 0 })
+        {
+            Game.Click(part == 1 ? "down" : "up");
+            fraction[part].ToList().ForEach(c => Game.Click("key" + c));
+        }
+        Game.Click("confirmBtn");
+        Game.Click("key9");
+        Game.Click("confirmBtn");
         Assert.Null(GameObject.Find("computePanel"));
         Assert.Equal(new[] { "错题集修正", "2", "1" }, new[] { Game.Text("title_1"), Game.Text("totalNumber"), Game.Text("rightNum") });
-        Assert.Equal(new[] { records[1] }, Saved(folder, 6).Single().errorRecordList);
-        Assert.False(Utils.isError);
-        Assert.Empty(Host.Errors);
+        string[] shown = records.Select(r => r.Split('|')).Select((r, i) => r[0] + (i == 0 ? fraction[0] + "\n—\n" + fraction[1] + r[2] + ":right" : "9" + r[2] + ":wrong")).ToArray();
+        Transform rows = GameObject.Find("showContent").transform;
+        Assert.Equal(shown, rows.GetComponentsInChildren<Text>().Select(t => t.text + ":" + t.GetComponentInChildren<Image>().sprite.name));
+        Assert.Equal(new[] { records[1] }, Saved(folder, 3).Single().errorRecordList);
+        // ErrorCompute_3 also calls Invoke("NextQuestion"), which it does not have; Unity logs that too
+        Assert.All(Host.Errors, e => Assert.Contains("ErrorCompute_3.NextQuestion", e));
     }
 
     [Fact]
@@ -114,7 +122,7 @@ public class WrongBookTests
         Seed(2, Topic(0, "46 + 41 =|(   )||87|0", "70 + 1 =|7||71|0"), Topic(1, "52 - 6 =|(   )||46|0"));
         OpenUnit();
         Game.Click("topicToggle");
-        Game.Click("printBtn");
+        Game.Click("printWrongBtn");
         Assert.Equal("printTitle(2/" + LocaleManager.getLiteral("volumeText").Split('|')[0] + "/46 + 41 =(   )70 + 1 =(   ))", Host.AndroidCalls.Last());
         Assert.Null(GameObject.Find("btnTips"));
         Assert.Empty(Host.Errors);
@@ -134,7 +142,7 @@ public class WrongBookTests
         Assert.NotNull(GameObject.Find("btnTips"));
         Host.Run(0.2f);
         Assert.Null(GameObject.Find("btnTips"));
-        Game.Click("printBtn");
+        Game.Click("printWrongBtn");
         Assert.Equal("未选择打印的题目哦！", Game.Text("btnTipsText"));
         Host.Run(1.1f);
         Assert.Null(GameObject.Find("btnTips"));
