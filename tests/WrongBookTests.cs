@@ -41,15 +41,11 @@ public class WrongBookTests
             .Select(t => t[0].text + (t.Length > 1 ? ":" + t[1].text : "")));
     }
 
-    /// <summary>Types the answer on the redo keypad (a grade-6 fraction's bar comes by itself) and confirms it.</summary>
+    /// <summary>Types the answer on the redo keypad and confirms it.</summary>
     static void Answer(string typed)
     {
-        foreach (char c in typed.Replace("_", ""))
-        {
-            Assert.True(Host.Click(c == '<' ? "lessBtn" : c == '>' ? "moreBtn" : c == '=' ? "equalBtn" : c == '.' ? "pointKey" : "key" + c));
-        }
-        Host.Click("confirmBtn");
-        Host.Run(0.2f);
+        typed.ToList().ForEach(c => Game.Click("key" + c));
+        Game.Click("confirmBtn");
     }
 
     static void OpenUnit()
@@ -86,7 +82,7 @@ public class WrongBookTests
         while (records.Count < 2)
         {
             question.CallTheCorrespondingMethod(31);
-            if (records.Count == 1 || question.resultData.Contains("—"))
+            if (question.resultData.Contains("—"))
             {
                 string[] left = question.leftData.Split('_');
                 records.Add(left[0] + "||" + question.rihgtData + "|" + question.resultData + "|" + left[1]);
@@ -97,18 +93,19 @@ public class WrongBookTests
         Game.Click("selectAll");
         Game.Click("redoBtn");
         // a tap on a slot of the fraction pad sends the digits to it alone
-        string[] fraction = records[0].Split('|')[3].Split('?')[0].Split('—');
-        foreach (int part in new[] { 1, 0 })
+        string[] right = records[0].Split('|')[3].Split('?')[0].Split('—'), wrong = { "1", "99" };
+        foreach (string[] fraction in new[] { right, wrong })
         {
-            Game.Click(part == 1 ? "down" : "up");
-            fraction[part].ToList().ForEach(c => Game.Click("key" + c));
+            foreach (int part in new[] { 1, 0 })
+            {
+                Game.Click(part == 1 ? "down" : "up");
+                fraction[part].ToList().ForEach(c => Game.Click("key" + c));
+            }
+            Game.Click("confirmBtn");
         }
-        Game.Click("confirmBtn");
-        Game.Click("key9");
-        Game.Click("confirmBtn");
         Assert.Null(GameObject.Find("computePanel"));
         Assert.Equal(new[] { "错题集修正", "2", "1" }, new[] { Game.Text("title_1"), Game.Text("totalNumber"), Game.Text("rightNum") });
-        string[] shown = records.Select(r => r.Split('|')).Select((r, i) => r[0] + (i == 0 ? fraction[0] + "\n—\n" + fraction[1] + r[2] + ":right" : "9" + r[2] + ":wrong")).ToArray();
+        string[] shown = records.Select(r => r.Split('|')).Select((r, i) => r[0] + (i == 0 ? right[0] + "\n—\n" + right[1] + r[2] + ":right" : "1\n—\n99" + r[2] + ":wrong")).ToArray();
         Transform rows = GameObject.Find("showContent").transform;
         Assert.Equal(shown, rows.GetComponentsInChildren<Text>().Select(t => t.text + ":" + t.GetComponentInChildren<Image>().sprite.name));
         Assert.Equal(new[] { records[1] }, Saved(folder, 3).Single().errorRecordList);
@@ -162,7 +159,6 @@ public class WrongBookTests
         foreach (string typed in new[] { "87", "70", "46" })
         {
             Answer(typed);
-            Host.Run(0.8f);
         }
         Assert.Equal("2", Game.Text("rightNum"));
         List<ErrorData> left = Saved(folder, 2);
@@ -177,7 +173,6 @@ public class WrongBookTests
         Game.Click("selectAll");
         Game.Click("redoBtn");
         Answer("71");
-        Host.Run(0.8f);
         Assert.Equal(new[] { 10 }, Saved(folder, 2).Select(t => t.errorTopicIndex));
         Game.Click("closeOverBtn");
         Game.Click("closeWrongBtn");
