@@ -671,9 +671,8 @@ public class BillingCompute_3 : MonoBehaviour
         for(int i = 0; i < boolList.Count; i++)
         {
             Debug.Log(boolList[i]);
-            // Only an sList of exactly "1" counts as correct; a multi-blank "11" is counted as
-            // wrong.
-            if(boolList[i] == "1")
+            // A question counts as correct when every blank is right ("1", "11", "111"...).
+            if(!boolList[i].Contains("0"))
             {
                 correctNum++;
             }

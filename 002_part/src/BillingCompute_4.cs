@@ -893,9 +893,9 @@ public class BillingCompute_4 : MonoBehaviour
         for (int i = 0; i < boolList.Count; i++)
         {
             Debug.Log(boolList[i]);
-            // Only an entry equal to exactly "1" counts as correct. Skips ("0") and every other
-            // resultBool string, including multi-part ones such as "11", count as wrong.
-            if (boolList[i] == "1")
+            // An entry counts as correct when every part is right ("1", "11", "111"...). Skips
+            // ("0") and any entry with a wrong part count as wrong.
+            if (!boolList[i].Contains("0"))
             {
                 correctNum += 1;
             }

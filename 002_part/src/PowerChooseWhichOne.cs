@@ -200,7 +200,7 @@ public class PowerChooseWhichOne : MonoBehaviour {
         string str1 = "BuyVolumeThree_";
         string str2 = "buyVolumeThree_";
 
-        if (PlayerPrefs.GetString("BuyVolumeThree__33").Equals(str2 + 33))
+        if (PlayerPrefs.GetString("BuyVolumeThree_33").Equals(str2 + 33))
         {
             for (int i = 0; i < lockList.Count; i++)
             { 

@@ -230,8 +230,8 @@ partial class QuestionMethod_4 {
             m = which * 10 + Random.Range(1, 5);
             l = Random.Range(5, 10);
             n = l * m + Random.Range(1, m);
-            k = m + "×(\u00A0\u00A0)>" + n + "；";
-            qari1 = m + " × (      ) >" + n + "；";
+            k = m + "×(\u00A0\u00A0)<" + n + "；";
+            qari1 = m + " × (      ) <" + n + "；";
             qar = qar + k;
             qari2 = qari2 + qari1;
             choose = l + "_";

@@ -285,11 +285,11 @@ public partial class QuestionMethod_4
             }
             else if (num > a && num <= b)
             {
-                QuotientChangesWay(a, 1, 2, 8);
+                QuotientChangesWay(num, a + 1, 2, 8);
             }
             else
             {
-                QuotientChangesWay(b, 1, 4, 10);
+                QuotientChangesWay(num, b + 1, 4, 10);
             }
         }
         else
