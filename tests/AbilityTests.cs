@@ -1,6 +1,5 @@
 // 能力提升 (grades 3 and 4): the chooser with prices and locks, buying a unit or the book, the
 // exercises (Prefabs/Question/*) with the keypad and choice buttons, the summary and its detail.
-using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
