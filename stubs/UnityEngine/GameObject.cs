@@ -213,16 +213,7 @@ namespace UnityEngine
         /// <summary>The first active object of that name; a name with '/' is a path.</summary>
         public static GameObject Find(string name)
         {
-            string[] path = name.Trim('/').Split('/');
-            foreach (GameObject root in Scene.roots.ToArray())
-            {
-                GameObject found = Scene.FindActive(root, path);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
+            return Scene.FindActive(name, 0);
         }
     }
 

@@ -74,10 +74,17 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Clicks the active Button, or taps the active Toggle, of that name or path.</summary>
+        /// <summary>
+        /// Clicks the active Button, or taps the active Toggle, of that name or path; NAME#k picks
+        /// the k-th active object of that name, for rows the scripts give one name.
+        /// </summary>
         public static bool Click(string name)
         {
-            GameObject go = GameObject.Find(name);
+            int hash = name.LastIndexOf('#');
+            int k;
+            GameObject go = hash > 0 && int.TryParse(name.Substring(hash + 1), out k) && k > 0
+                ? Scene.FindActive(name.Substring(0, hash), k - 1)
+                : GameObject.Find(name);
             if (go == null)
             {
                 return false;

@@ -73,7 +73,8 @@ namespace UnityEngine
             return list;
         }
 
-        internal static GameObject FindActive(GameObject go, string[] path)
+        /// <summary>The first active match of the path under go, after passing over skip matches.</summary>
+        internal static GameObject FindActive(GameObject go, string[] path, ref int skip)
         {
             if (go.destroyed || !go.activeSelfField)
             {
@@ -87,14 +88,28 @@ namespace UnityEngine
                     Transform next = current.transform.Find(path[i]);
                     current = next != null && next.gameObjectField.activeSelfField ? next.gameObjectField : null;
                 }
-                if (current != null)
+                if (current != null && skip-- == 0)
                 {
                     return current;
                 }
             }
             foreach (Transform child in go.transform.children.ToArray())
             {
-                GameObject found = FindActive(child.gameObjectField, path);
+                GameObject found = FindActive(child.gameObjectField, path, ref skip);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        internal static GameObject FindActive(string name, int skip)
+        {
+            string[] path = name.Trim('/').Split('/');
+            foreach (GameObject root in roots.ToArray())
+            {
+                GameObject found = FindActive(root, path, ref skip);
                 if (found != null)
                 {
                     return found;
