@@ -15,14 +15,15 @@ public class WrongBookTests
         return new ErrorData { errorTitleIndex = idx / 10, errorTopicIndex = idx, errorRecordList = records.ToList() };
     }
 
-    /// <summary>Starts that grade with Error_GRADE.json holding these topics, written as the drill scripts write it.</summary>
-    static string Seed(int grade, params ErrorData[] topics)
+    /// <summary>Starts that grade with Error_GRADE.json holding these topics (能力提升 ones when biling), written as the drill scripts write it.</summary>
+    static string Seed(int grade, bool biling, params ErrorData[] topics)
     {
-        string folder = Game.Start(grade: grade);
+        string folder = Game.Start(grade: grade), type = biling ? "powerEnhancedText" : "volumeText";
         foreach (ErrorData topic in topics)
         {
-            topic.errorTitleName = LocaleManager.getLiteral("volumeText").Split('|')[topic.errorTitleIndex];
-            topic.errorTopicName = LocaleManager.getLiteral("volumeText_" + topic.errorTitleIndex).Split('|')[topic.errorTopicIndex % 10];
+            topic.isNeedBiling = biling;
+            topic.errorTitleName = LocaleManager.getLiteral(type).Split('|')[topic.errorTitleIndex];
+            topic.errorTopicName = LocaleManager.getLiteral(type + "_" + topic.errorTitleIndex).Split('|')[topic.errorTopicIndex % 10];
         }
         File.WriteAllText(Path.Combine(folder, "Error_" + grade + ".json"), JsonUtility.ToJson(new ErrorDataList { ErrorJson = topics.ToList() }), Encoding.UTF8);
         return Game.Start(folder);
@@ -57,7 +58,7 @@ public class WrongBookTests
     [Fact]
     public void TheBookListsUnitsWithTheirCountsAndAUnitItsTopicsAndQuestions()
     {
-        Seed(1, Topic(0, "1 + 1 =|(   )||2|0", "2 + 3 =|4||5|0"), Topic(10, "6 + 3 =|(   )||9|0"), Topic(1, "4 - 1 =|2||3|0"));
+        Seed(1, false, Topic(0, "1 + 1 =|(   )||2|0", "2 + 3 =|4||5|0"), Topic(10, "6 + 3 =|(   )||9|0"), Topic(1, "4 - 1 =|2||3|0"));
         string[] units = LocaleManager.getLiteral("volumeText").Split('|');
         string[] topics = LocaleManager.getLiteral("volumeText_0").Split('|');
         Game.Click("wrongBookBtn");
@@ -88,7 +89,7 @@ public class WrongBookTests
                 records.Add(left[0] + "||" + question.rihgtData + "|" + question.resultData + "|" + left[1]);
             }
         }
-        string folder = Seed(3, Topic(31, records.ToArray()));
+        string folder = Seed(3, false, Topic(31, records.ToArray()));
         OpenUnit();
         Game.Click("selectAll");
         Game.Click("redoBtn");
@@ -114,9 +115,31 @@ public class WrongBookTests
     }
 
     [Fact]
+    public void AnAbilityQuestionOpensItsDetailAndItsRedoKeepsOnlyTheOneAnsweredWrong()
+    {
+        string[] records = { "秒针走一小格是(\u00A0)。||choose&A、1秒_B、5秒_C、1分_D、1小时&|A", "我拖地用了5分钟，也就是50秒。(\u00A0)||judgment&A、对_B、错&|B" };
+        string folder = Seed(3, true, Topic(0, records));
+        Game.Click("titlePrefabs_3/open");
+        OpenUnit();
+        Assert.Equal(LocaleManager.getLiteral("powerEnhancedText").Split('|')[0], Game.Text("unitName"));
+        Assert.Equal(LocaleManager.getLiteral("powerEnhancedText_0").Split('|')[0] + ",秒针走一小格是(\u00A0)······,我拖地用了5分钟，也······", Rows("Content_Unit"));
+        Game.Click("formulaUnit_biling(Clone)");
+        Assert.Equal("题目详情", Game.Text("BilingOverPanel(Clone)/title"));
+        Assert.Equal("秒针走一小格是(\u00A0)。", Game.Text("infoContent/questionPrefab_choose(Clone)/infoText"));
+        Game.Click("closeDetailBtn");
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        Game.Click("A");
+        Game.Click("A");
+        Assert.Equal("right,wrong", string.Join(",", GameObject.Find("showContent").GetComponentsInChildren<BillingOver>().Select(r => r.image.sprite.name)));
+        Assert.Equal(new[] { records[1] }, Saved(folder, 3).Single().errorRecordList);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void PrintHandsTheChosenTopicsQuestionsToThePrinter()
     {
-        Seed(2, Topic(0, "46 + 41 =|(   )||87|0", "70 + 1 =|7||71|0"), Topic(1, "52 - 6 =|(   )||46|0"));
+        Seed(2, false, Topic(0, "46 + 41 =|(   )||87|0", "70 + 1 =|7||71|0"), Topic(1, "52 - 6 =|(   )||46|0"));
         OpenUnit();
         Game.Click("topicToggle");
         Game.Click("printWrongBtn");
@@ -128,7 +151,7 @@ public class WrongBookTests
     [Fact]
     public void WithNothingChosenRedoAndPrintShowTheirTipForTwoSeconds()
     {
-        Seed(1, Topic(0, "1 + 1 =|(   )||2|0"));
+        Seed(1, false, Topic(0, "1 + 1 =|(   )||2|0"));
         OpenUnit();
         Game.Click("selectAll");
         Game.Click("selectAll");
@@ -151,7 +174,7 @@ public class WrongBookTests
     [Fact]
     public void RightAnswersRemoveTheirRecordsAndEmptiedTopicsAndUnitsLeaveTheBook()
     {
-        string folder = Seed(2, Topic(0, "46 + 41 =|(   )||87|0", "70 + 1 =|7||71|0"), Topic(1, "52 - 6 =|(   )||46|0"), Topic(10, "8 + 9 =|(   )||17|0"));
+        string folder = Seed(2, false, Topic(0, "46 + 41 =|(   )||87|0", "70 + 1 =|7||71|0"), Topic(1, "52 - 6 =|(   )||46|0"), Topic(10, "8 + 9 =|(   )||17|0"));
         string[] units = LocaleManager.getLiteral("volumeText").Split('|');
         OpenUnit();
         Game.Click("selectAll");
