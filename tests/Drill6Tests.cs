@@ -34,7 +34,7 @@ public class Drill6Tests
                 string typed = seen[kind] == 1 ? result : result.Substring(0, result.Length - 1) + (result[result.Length - 1] - '0' + 1) % 10;
                 foreach (char c in typed.Replace("_", ""))
                 {
-                    Assert.True(Host.Click(c == '.' ? "pointKey" : "key" + c));
+                    Assert.True(Host.Click(c == '.' ? "dotBtn" : "key" + c));
                 }
                 Assert.Equal(typed.Replace("_", "\n—\n"), Game.Text("inputNum"));
                 Host.Click("confirmBtn");

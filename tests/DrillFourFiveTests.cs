@@ -10,7 +10,7 @@ using Xunit;
 
 public class DrillFourFiveTests
 {
-    static readonly Dictionary<char, string> Keys = new Dictionary<char, string> { { '.', "pointBtn" }, { '<', "lessBtn" }, { '>', "moreBtn" }, { '=', "equalBtn" } };
+    static readonly Dictionary<char, string> Keys = new Dictionary<char, string> { { '.', "dotBtn" }, { '<', "lessBtn" }, { '>', "moreBtn" }, { '=', "equalBtn" } };
 
     [Theory]
     [InlineData(4, 1, "1")] // 笔算习题: 积的大小比较 (<, >, =)
