@@ -7,9 +7,7 @@ namespace UnityEngine
 {
     public enum RuntimePlatform
     {
-        WindowsEditor,
-        Android,
-        IPhonePlayer
+        Android
     }
 
     public static class Application
@@ -18,11 +16,6 @@ namespace UnityEngine
 
         /// <summary>The game is an Android build.</summary>
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-
-        public static void Quit()
-        {
-            Host.QuitRequested = true;
-        }
     }
 
     /// <summary>A phone: 1080×1920 at 440 dpi.</summary>
@@ -41,24 +34,21 @@ namespace UnityEngine
 
     public static class Input
     {
-        internal static bool held, down, up;
+        internal static bool held, down;
         public static Vector3 mousePosition;
 
         public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
         public static bool GetMouseButton(int button) { return button == 0 && held; }
-        public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
 
         internal static void EndFrame()
         {
             down = false;
-            up = false;
         }
     }
 
     public static class Debug
     {
         public static void Log(object message) { Host.Write(message + ""); }
-        public static void LogWarning(object message) { Host.Write("Warning: " + message); }
 
         public static void LogError(object message)
         {
@@ -70,24 +60,6 @@ namespace UnityEngine
         {
             LogError(exception);
         }
-    }
-
-    public struct Color
-    {
-        public float r, g, b, a;
-
-        public Color(float r, float g, float b, float a = 1)
-        {
-            this.r = r;
-            this.g = g;
-            this.b = b;
-            this.a = a;
-        }
-
-        public static Color white { get { return new Color(1, 1, 1); } }
-        public static Color black { get { return new Color(0, 0, 0); } }
-        public static Color red { get { return new Color(1, 0, 0); } }
-        public static Color green { get { return new Color(0, 1, 0); } }
     }
 
     public class Camera : Behaviour
@@ -137,25 +109,21 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1;
-        internal int plays;
 
+        /// <summary>Nothing is played.</summary>
         public void Play()
         {
-            plays++;
         }
 
         internal override void CopyFrom(Component source, Func<object, object> remap)
         {
             clip = ((AudioSource)source).clip;
-            volume = ((AudioSource)source).volume;
         }
     }
 
     public class LineRenderer : Component
     {
         public float startWidth = 1;
-        public float endWidth = 1;
         internal readonly List<Vector3> points = new List<Vector3>();
 
         public int positionCount
@@ -185,7 +153,6 @@ namespace UnityEngine
         {
             LineRenderer l = (LineRenderer)source;
             startWidth = l.startWidth;
-            endWidth = l.endWidth;
             points.AddRange(l.points);
         }
     }

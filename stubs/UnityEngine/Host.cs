@@ -48,7 +48,7 @@ namespace UnityEngine
             AndroidCalls.Clear();
             Errors.Clear();
             QuitRequested = false;
-            Input.held = Input.down = Input.up = false;
+            Input.held = Input.down = false;
             Time.time = Time.deltaTime = 0;
             Application.persistentDataPath = Path.GetFullPath(dataFolder);
             Directory.CreateDirectory(Application.persistentDataPath);
@@ -62,7 +62,7 @@ namespace UnityEngine
             {
                 throw new FileNotFoundException("no layout Resources/" + name + ".layout");
             }
-            return (GameObject)Scene.Clone(prefab, null, false);
+            return (GameObject)Scene.Clone(prefab, false);
         }
 
         public static void Run(float seconds, float frame = 0.1f)
@@ -96,7 +96,7 @@ namespace UnityEngine
                 return true;
             }
             Button button = go.GetComponent<Button>();
-            if (button == null || !button.interactable)
+            if (button == null)
             {
                 return false;
             }
@@ -118,7 +118,6 @@ namespace UnityEngine
         public static void Release()
         {
             Input.held = false;
-            Input.up = true;
         }
 
         /// <summary>The Text of the active object of that name or path, or null.</summary>

@@ -35,10 +35,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public Vector3(float x, float y) : this(x, y, 0)
-        {
-        }
-
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 
@@ -69,8 +65,6 @@ namespace UnityEngine
         public static int Abs(int i) { return Math.Abs(i); }
         public static float Min(float a, float b) { return a < b ? a : b; }
         public static int Min(int a, int b) { return a < b ? a : b; }
-        public static float Max(float a, float b) { return a > b ? a : b; }
-        public static int Max(int a, int b) { return a > b ? a : b; }
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
     }
 
@@ -86,12 +80,6 @@ namespace UnityEngine
                 return random.Next(min, max);
             }
             return min == max ? min : min - random.Next(0, min - max);
-        }
-
-        /// <summary>Random float from min to max, both included.</summary>
-        public static float Range(float min, float max)
-        {
-            return min + (float)random.NextDouble() * (max - min);
         }
 
         public static void InitState(int seed)

@@ -58,24 +58,14 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)Scene.Clone(original, null);
-        }
-
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            return (T)Scene.Clone(original, parent);
+            return (T)Scene.Clone(original, true);
         }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            T copy = (T)Scene.Clone(original, null);
+            T copy = (T)Scene.Clone(original, true);
             Scene.GameObjectOf(copy).transform.position = position;
             return copy;
-        }
-
-        public static Object Instantiate(Object original)
-        {
-            return Scene.Clone(original, null);
         }
 
         public static void Destroy(Object obj)
@@ -91,10 +81,5 @@ namespace UnityEngine
             }
             Scene.ScheduleDestroy(obj, t);
         }
-    }
-
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Field)]
-    public class SerializeField : Attribute
-    {
     }
 }

@@ -189,7 +189,7 @@ namespace UnityEngine
             }
             foreach (Component c in live)
             {
-                if (Alive(c) && ((Behaviour)c).enabled)
+                if (Alive(c))
                 {
                     Call(c, "Update");
                 }
@@ -310,11 +310,6 @@ namespace UnityEngine
             invokes.Add(new Timer { target = target, method = method, due = now + time });
         }
 
-        internal static void CancelInvokes(MonoBehaviour target)
-        {
-            invokes.RemoveAll(t => ReferenceEquals(t.target, target));
-        }
-
         // ---- reflection ----
 
         internal static MethodInfo Find(Type type, string name, int parameters)
@@ -416,17 +411,12 @@ namespace UnityEngine
 
         // ---- Instantiate ----
 
-        internal static Object Clone(Object original, Transform parent)
-        {
-            return Clone(original, parent, true);
-        }
-
         /// <summary>
         /// Copies the object's tree. The engine's components copy their own state; the game's
         /// scripts get their public fields, with references inside the tree pointing at the copies,
-        /// as Unity's serialization does.
+        /// as Unity's serialization does. The copy is a new root of the scene.
         /// </summary>
-        internal static Object Clone(Object original, Transform parent, bool rename)
+        internal static Object Clone(Object original, bool rename)
         {
             GameObject source = GameObjectOf(original);
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
@@ -455,15 +445,7 @@ namespace UnityEngine
                 copy.name = source.name + "(Clone)";
             }
             copy.isAsset = false;
-            if (parent != null)
-            {
-                copy.transform.parentField = parent;
-                parent.children.Add(copy.transform);
-            }
-            else
-            {
-                roots.Add(copy);
-            }
+            roots.Add(copy);
             if (copy.activeInHierarchy)
             {
                 ActiveChanged(copy, false);
@@ -532,10 +514,9 @@ namespace UnityEngine
         {
             for (Type t = from.GetType(); t != null && t.Assembly != typeof(Scene).Assembly; t = t.BaseType)
             {
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 {
-                    bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField), false);
-                    if (serialized && !f.IsInitOnly && !f.IsNotSerialized && Serializable(f.FieldType))
+                    if (f.IsPublic && !f.IsInitOnly && !f.IsNotSerialized && Serializable(f.FieldType))
                     {
                         f.SetValue(to, remap(f.GetValue(from)));
                     }

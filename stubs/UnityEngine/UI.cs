@@ -6,44 +6,29 @@ using UnityEngine.Events;
 
 namespace UnityEngine.UI
 {
-    public class Graphic : MonoBehaviour
-    {
-        public Color color = Color.white;
-    }
-
-    public class Text : Graphic
+    public class Text : MonoBehaviour
     {
         public string text = "";
         public float lineSpacing = 1;
-        public int fontSize = 14;
 
         internal override void CopyFrom(Component source, Func<object, object> remap)
         {
-            Text t = (Text)source;
-            text = t.text;
-            lineSpacing = t.lineSpacing;
-            fontSize = t.fontSize;
-            color = t.color;
+            text = ((Text)source).text;
+            lineSpacing = ((Text)source).lineSpacing;
         }
     }
 
-    public class Image : Graphic
+    public class Image : MonoBehaviour
     {
         public Sprite sprite;
 
         internal override void CopyFrom(Component source, Func<object, object> remap)
         {
             sprite = ((Image)source).sprite;
-            color = ((Image)source).color;
         }
     }
 
-    public class Selectable : MonoBehaviour
-    {
-        public bool interactable = true;
-    }
-
-    public class Button : Selectable
+    public class Button : MonoBehaviour
     {
         public class ButtonClickedEvent : UnityEvent
         {
@@ -58,12 +43,11 @@ namespace UnityEngine.UI
 
         internal override void CopyFrom(Component source, Func<object, object> remap)
         {
-            interactable = ((Button)source).interactable;
             onClick.CopyPersistent(((Button)source).onClick, remap);
         }
     }
 
-    public class Toggle : Selectable
+    public class Toggle : MonoBehaviour
     {
         public class ToggleEvent : UnityEvent<bool>
         {
@@ -114,7 +98,8 @@ namespace UnityEngine.UI
             isOnField = value;
             if (groupField != null && gameObject.activeInHierarchy)
             {
-                if (isOnField || (!groupField.AnyTogglesOn() && !groupField.allowSwitchOff))
+                // A group keeps one toggle on, as Unity's does unless it allows all off.
+                if (isOnField || !groupField.AnyTogglesOn())
                 {
                     isOnField = true;
                     groupField.NotifyToggleOn(this);
@@ -126,7 +111,7 @@ namespace UnityEngine.UI
         /// <summary>A tap, as the pointer click does it.</summary>
         internal void Tap()
         {
-            if (gameObject.activeInHierarchy && interactable)
+            if (gameObject.activeInHierarchy)
             {
                 isOn = !isOn;
             }
@@ -135,7 +120,6 @@ namespace UnityEngine.UI
         internal override void CopyFrom(Component source, Func<object, object> remap)
         {
             Toggle t = (Toggle)source;
-            interactable = t.interactable;
             isOnField = t.isOnField;
             onValueChanged.CopyPersistent(t.onValueChanged, remap);
             if (t.groupField != null)
@@ -148,7 +132,6 @@ namespace UnityEngine.UI
 
     public class ToggleGroup : MonoBehaviour
     {
-        public bool allowSwitchOff;
         internal readonly List<Toggle> toggles = new List<Toggle>();
 
         internal void NotifyToggleOn(Toggle toggle)
@@ -162,25 +145,9 @@ namespace UnityEngine.UI
             }
         }
 
-        public bool AnyTogglesOn()
+        internal bool AnyTogglesOn()
         {
             return toggles.Exists(t => t != null && t.isOnField);
-        }
-
-        public void SetAllTogglesOff()
-        {
-            bool old = allowSwitchOff;
-            allowSwitchOff = true;
-            foreach (Toggle t in toggles.ToArray())
-            {
-                t.isOn = false;
-            }
-            allowSwitchOff = old;
-        }
-
-        internal override void CopyFrom(Component source, Func<object, object> remap)
-        {
-            allowSwitchOff = ((ToggleGroup)source).allowSwitchOff;
         }
     }
 }
