@@ -1,4 +1,8 @@
+using System;
+using System.Data;
+using System.Text.RegularExpressions;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class GeneratorTests
@@ -18,5 +22,108 @@ public class GeneratorTests
             Assert.Equal("=", parts[3]);
             Assert.Equal((int.Parse(parts[0]) + int.Parse(parts[2])).ToString(), question.resultData);
         }
+    }
+
+    [Fact]
+    public void KeysAreTheAnswersOfTheShownQuestionsAndCanBeTyped()
+    {
+        Host.Start(Game.NewFolder());
+        // grade 1, 连加 连减: there is no minus key, so no answer may be negative
+        Utils.myCalTye = MyCalculationType.Calculation;
+        QuestionMethod_1 first = new QuestionMethod_1();
+        for (int i = 0; i < 1200; i++)
+        {
+            first.CallTheCorrespondingMethod(82 + i % 4);
+            int answer = Convert.ToInt32(Evaluate(first.leftData.TrimEnd('=', ' ')));
+            Assert.True(answer >= 0 && answer.ToString() == first.resultData, first.leftData + first.resultData);
+        }
+        // grade 3: 笔算 division always leaves a remainder; 能力提升 time and square keys, each type once a set
+        Utils.myCalTye = MyCalculationType.Written;
+        QuestionMethod_3 third = new QuestionMethod_3();
+        for (int i = 0; i < 300; i++)
+        {
+            third.CallTheCorrespondingMethod(30);
+            string[] parts = third.leftData.Split(' ');
+            Assert.Equal(int.Parse(parts[0]) % int.Parse(parts[2]) + "", third.resultData);
+            Assert.NotEqual("0", third.resultData);
+        }
+        int seen = 0;
+        for (int n = 1; n <= 51; n++)
+        {
+            third.CallTheCorrespondingMethod_Billing(n <= 28 ? 0 : 60, n <= 28 ? n : n - 28, n <= 28 ? 28 : 23);
+            Match cloth = Regex.Match(third.leftData, "一条长(\\d+)厘米的长方形的手帕");
+            if (third.leftData.StartsWith("分针从"))
+            {
+                Assert.Equal("300", third.resultData);
+                seen++;
+            }
+            if (cloth.Success)
+            {
+                Assert.Equal(2 * int.Parse(cloth.Groups[1].Value) + "", third.resultData);
+                seen++;
+            }
+            if (third.leftData.Contains("长方形也变正方形"))
+            {
+                Assert.Contains("宽增加(②)厘米", third.leftData);
+                seen++;
+            }
+        }
+        Assert.Equal(3, seen);
+        // grade 4: 平方千米 is spelled right in 单位换算 and in 能力提升
+        Utils.myCalTye = MyCalculationType.Conversion;
+        QuestionMethod_4 fourth = new QuestionMethod_4();
+        for (int n = 1; n <= 26; n++)
+        {
+            fourth.CallTheCorrespondingMethod(1);
+            Assert.DoesNotContain("平米千米", fourth.leftData + fourth.rihgtData);
+            fourth.CallTheCorrespondingMethod_Billing(10, n, 26);
+            Assert.DoesNotContain("平米千米", fourth.leftData);
+        }
+        // grade 5 笔算: 简便运算（二） keys are the exact sum; 近似数 keys round the exact product or quotient half up
+        Utils.myCalTye = MyCalculationType.Written;
+        QuestionMethod_5 fifth = new QuestionMethod_5();
+        int worked = 0;
+        for (int i = 0; i < 10000; i++)
+        {
+            int topic = new[] { 5, 2, 11, 12, 13 }[i % 5];
+            fifth.CallTheCorrespondingMethod(topic);
+            Match shown = Regex.Match(fifth.leftData, "^([0-9.]+×[0-9.]+([+-][0-9.]+×[0-9.]+)+(?==)|[0-9.]+ [×÷] [0-9.]+(?= ≈))");
+            if (!shown.Success)
+            {
+                continue;
+            }
+            worked++;
+            decimal exact = Evaluate(shown.Value);
+            int decimals = topic == 11 ? 0 : topic == 13 ? 2 : 1;
+            Assert.Equal(topic == 5 ? exact : decimal.Round(exact, decimals, MidpointRounding.AwayFromZero), decimal.Parse(fifth.resultData));
+        }
+        Assert.True(worked > 8000);
+        // grade 6: a difference of fractions is never negative, and the longest answer (7 digits) fits the pad
+        Utils.myCalTye = MyCalculationType.Calculation;
+        QuestionMethod_6 sixth = new QuestionMethod_6();
+        int seed = 0;
+        for (int i = 0; i < 1000 || sixth.resultData.Replace("_", "").Length < 7 || !sixth.resultData.Contains("_"); i++)
+        {
+            UnityEngine.Random.InitState(seed = i);
+            sixth.CallTheCorrespondingMethod(4);
+            Assert.DoesNotContain("-", sixth.resultData);
+        }
+        Game.Start(grade: 6);
+        Game.Click("chooseTopicBtn");
+        Game.Click("4/chooseBtn");
+        UnityEngine.Random.InitState(seed);
+        Game.Click("startBtn");
+        foreach (char c in sixth.resultData.Replace("_", ""))
+        {
+            Assert.True(Host.Click("key" + c));
+        }
+        Host.Click("confirmBtn");
+        Host.Run(0.2f);
+        Assert.Equal("right", GameObject.Find("rightOrWrongImage").GetComponent<Image>().sprite.name);
+    }
+
+    static decimal Evaluate(string shown)
+    {
+        return Convert.ToDecimal(new DataTable().Compute(shown.Replace("×", "*").Replace("÷", "/"), null));
     }
 }

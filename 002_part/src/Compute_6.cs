@@ -332,9 +332,9 @@ public class Compute_6 : MonoBehaviour {
                 //此时需要多加一个换行符
                 firstResultStr = inputNum.text + "\n—\n" + s;
             }
-            // The cap includes the 3-character separator, so a two-part entry holds at most 6
-            // digits in total. The single-part branch allows 7.
-            if (firstResultStr.Length < 10) {
+            // The cap includes the 3-character separator, so a two-part entry holds at most 7
+            // digits in total, as the single-part branch does.
+            if (firstResultStr.Length < 11) {
                 inputNum.text = firstResultStr;
                 // resultStr turns the separator back into '_' so it can be compared directly with
                 // resultData, for example "3\n—\n4" becomes "3_4".

@@ -438,7 +438,7 @@ public class ErrorCompute_6 : MonoBehaviour
             }
             // Input is capped in length. Once the cap is reached, keys are ignored but enterIndex
             // still goes up.
-            if (sParent.Length < 10)
+            if (sParent.Length < 11)
             {
                 inputNum.text = sParent;
                 // Turns what is shown into the stored form "num_den" so it can be compared with

@@ -2530,9 +2530,9 @@ public class QuestionMethod_1
     {
         int a = UnityEngine.Random.Range(1, 50);
         int b = UnityEngine.Random.Range(1, 40);
-        // c is at least 100 - a - b and below 100. For example, a=30, b=20 gives c in 50..99 and
+        // c is at least a + b and below 100. For example, a=30, b=20 gives c in 50..99 and
         // results 0..49.
-        int c = UnityEngine.Random.Range(100 - a - b, 100);
+        int c = UnityEngine.Random.Range(a + b, 100);
 
         problem = c + " - " + b + " - " + a + " =";
 
@@ -2560,7 +2560,7 @@ public class QuestionMethod_1
         {
             a = UnityEngine.Random.Range(1, 50);
             b = UnityEngine.Random.Range(1, 40);
-            c = UnityEngine.Random.Range(100 - a - b, 100);
+            c = UnityEngine.Random.Range(a + b, 100);
 
             problem = "(" + c + " - " + b + ") -" + a + " =";
             leftData = "(" + c + " - " + b + ") -" + a + " =";
@@ -2570,7 +2570,7 @@ public class QuestionMethod_1
         else
         {
             b = UnityEngine.Random.Range(11, 100);
-            c = UnityEngine.Random.Range(10, b);
+            c = UnityEngine.Random.Range(Mathf.Max(10, b - 49), b);
 
 
             // a is greater than b - c, so the result is at least 1, and a - (b - c) stays below
@@ -2682,7 +2682,7 @@ public class QuestionMethod_1
         else //a-（b-c）
         {
             b = UnityEngine.Random.Range(11, 100);
-            c = UnityEngine.Random.Range(10, b);
+            c = UnityEngine.Random.Range(Mathf.Max(10, b - 49), b);
 
 
             // This mirrors the a - (b - c) branch of Sub_8_1. For example, b=40, c=25 gives a in

@@ -1093,7 +1093,7 @@ public partial class QuestionMethod_3 {
          * 如果是整除，就加入额外的余数
          */
         if (a % b == 0) {
-            a += UnityEngine.Random.Range(1, 9);
+            a += UnityEngine.Random.Range(1, b);
         }
         j = a;
         // From here a holds the quotient, not the dividend. The dividend lives on in j.

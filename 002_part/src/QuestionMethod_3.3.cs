@@ -454,7 +454,7 @@ public partial class QuestionMethod_3
         leftData = problem;
         rihgtData = "usually";
         topicName = "";
-        resultData = "60";
+        resultData = "300";
         problem = "分针从" + nums + "走到" + (nums + 1) + "，是(         )秒。";
         this.problem = problem + "&" + rihgtData;
     }

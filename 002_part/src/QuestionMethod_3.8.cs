@@ -432,7 +432,7 @@ public partial class QuestionMethod_3
 		void RectanglesAndSquares_20(){
 			int num1 = UnityEngine.Random.Range(10, 21);
 		string s="一条长"+num1+"厘米的长方形的手帕，正好可以剪成两个正方形，每个正方形的周长是(①)厘米。";leftData=s;rihgtData="usually";topicName="";
-			int a=num1*4;
+			int a=num1*2;
 			resultData=(a).ToString();
 			string w="一条长"+num1+"厘米的长方形的手帕，正好可以剪成两个正方形，每个正方形的周长是(       )厘米。";
 			problem=w+"&"+rihgtData;
@@ -451,13 +451,13 @@ public partial class QuestionMethod_3
 		void RectanglesAndSquares_22(){
 			int num1 = UnityEngine.Random.Range(11,21);
 			int num2 = UnityEngine.Random.Range(3,9);
-		string s="一个长"+num1+"厘米，宽"+num2+"厘米的长方形，如果宽不变，长减少(①)厘米，长方形就变成正方形；如果长不变，宽增加(②)里面，长方形也变正方形。";
+		string s="一个长"+num1+"厘米，宽"+num2+"厘米的长方形，如果宽不变，长减少(①)厘米，长方形就变成正方形；如果长不变，宽增加(②)厘米，长方形也变正方形。";
 		leftData=s;rihgtData="usually";topicName="";
 			int a=num1-num2;
 			// Shortening the length and widening the width need the same amount, so both blanks
 			// expect num1-num2.
 			resultData=(a).ToString()+"_"+(a).ToString();
-			string w="一个长"+num1+"厘米，宽"+num2+"厘米的长方形，如果宽不变，长减少(       )厘米，长方形就变成正方形；如果长不变，宽增加(       )里面，长方形也变正方形。";
+			string w="一个长"+num1+"厘米，宽"+num2+"厘米的长方形，如果宽不变，长减少(       )厘米，长方形就变成正方形；如果长不变，宽增加(       )厘米，长方形也变正方形。";
 			problem=w+"&"+rihgtData;
 		}
 	#endregion

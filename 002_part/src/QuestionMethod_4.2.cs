@@ -196,8 +196,8 @@ public partial class QuestionMethod_4:MonoBehaviour{
 		int randomValue = UnityEngine.Random.Range(1, 1000);
 		if (temp == 1)
 		{
-			problem = randomValue + "平米千米=(         )公顷";
-			leftData = randomValue + "平米千米=(";
+			problem = randomValue + "平方千米=(         )公顷";
+			leftData = randomValue + "平方千米=(";
 			rihgtData = ")公顷";
 			int reuslt1 = randomValue;
 			// 1 km² is 100 hectares and 1000000 m²; 999000000 still fits in int.
@@ -205,9 +205,9 @@ public partial class QuestionMethod_4:MonoBehaviour{
 		}
 		else
 		{
-			problem = (randomValue * 1000000) + "平方米=(       )平米千米";
+			problem = (randomValue * 1000000) + "平方米=(       )平方千米";
 			leftData = (randomValue * 1000000) + "平方米=(";
-			rihgtData = ")平米千米";
+			rihgtData = ")平方千米";
 			int reuslt1 = randomValue;
 			resultData = (reuslt1) + "";
 		}

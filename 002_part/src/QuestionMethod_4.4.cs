@@ -268,13 +268,13 @@ public partial class QuestionMethod_4
         // The value in square metres is a whole number of km² (1–99 million). Converting it back
         // gives `i1` exactly.
         var i2 = i1 *1000000;
-        var s = i + "平米千米=(①)公顷；\n" + i2 + "平方米=(②)平方千米。";
+        var s = i + "平方千米=(①)公顷；\n" + i2 + "平方米=(②)平方千米。";
         var i3 = i*100;
         resultData = i3 + "_" + i1;
         leftData = s;
         rihgtData = "usually";
         topicName = "";
-        var s1 = i + "平米千米 = (           )公顷；" + i2 + "平方米 = (       )平方千米";
+        var s1 = i + "平方千米 = (           )公顷；" + i2 + "平方米 = (       )平方千米";
         problem = s1 + "&" + rihgtData;
     }
 
@@ -288,14 +288,14 @@ public partial class QuestionMethod_4
         // 3–6, values below 1000000 m² convert to fractional km². For example, 45*10^4 = 450000 m²
         // gives 0.45.
         var f = i1 * Mathf.Pow(10, i2);
-        var s = i + "平米千米=(①)平方米；\n"+ f + "平方米=(②)平方千米。";
+        var s = i + "平方千米=(①)平方米；\n"+ f + "平方米=(②)平方千米。";
         var i3 = i*1000000;
         var s1 = f / 1000000;
         resultData = i3 + "_" + s1;
         leftData = s;
         rihgtData = "usually";
         topicName = "";
-        var s2 = i + "平米千米 = (              )平方米；" + f + "平方米 = (       )平方千米";
+        var s2 = i + "平方千米 = (              )平方米；" + f + "平方米 = (       )平方千米";
         problem = s2 + "&" + rihgtData;
     }
 
@@ -326,14 +326,14 @@ public partial class QuestionMethod_4
         // products of those values, not exact integers.
         var f = Random.Range(11, 100) / Mathf.Pow(10, i)*1f ;
         var f1 = Random.Range(11, 100) / Mathf.Pow(10, i1)*1f ;
-        var s = f + "平米千米=(①)平方米；\n" + f1 + "平米千米=(②)公顷。";
+        var s = f + "平方千米=(①)平方米；\n" + f1 + "平方千米=(②)公顷。";
         var s1 = f * 1000000;
         var s2 = f1 * 100;
         resultData = s1 + "_" + s2;
         leftData = s;
         rihgtData = "usually";
         topicName = "";
-        var s3 = f + "平米千米 = (           )平方米；" + f1 + "平米千米 = (       )公顷";
+        var s3 = f + "平方千米 = (           )平方米；" + f1 + "平方千米 = (       )公顷";
         problem = s3 + "&" + rihgtData;
     }
 

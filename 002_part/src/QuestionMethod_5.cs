@@ -537,9 +537,9 @@ public class QuestionMethod_5
 
         float first_1 = Mathf.Round(first) / Mathf.Pow(10, k);
         float second_2 = Mathf.Round(second) / Mathf.Pow(10, h);
-        // Multiplying by 10 before rounding keeps one decimal, e.g. 0.24 × 5.7 (k 2, h 1):
-        // 24·57·10/1000 = 13.68, rounded 14, then 1.4.
-        float resultDouble = Mathf.Round(first * second * 10 / (Mathf.Pow(10, k) * Mathf.Pow(10, h))) / (float)10;
+        // The product in tenths is first·second/100, rounded half up, e.g. 0.24 × 5.7 (k 2, h 1):
+        // 24·57/100 = 13.68, rounded 14, then 1.4.
+        float resultDouble = (float)System.Math.Floor(first * second / 100.0 + 0.5) / 10;
 
         problem = first_1 + " × " + second_2 + " ≈ ";
         leftData = first_1 + " × " + second_2 + " ≈ " + "(";
@@ -944,10 +944,7 @@ public class QuestionMethod_5
         problem = firstOneData + "×" + firstData * 10 + "+" + firstTwoData + "×" + secondShu + "-" + thirdFloat + "×" + thirdData + "= ";
         leftData = firstOneData + "×" + firstData * 10 + "+" + firstTwoData + "×" + secondShu + "-" + thirdFloat + "×" + thirdData + "= " + "(";
         rihgtData = ")";
-        // The answer is evaluated in float from the shown factors rather than from the closed form
-        // above.
-        float resultFloat = firstOneData * (firstData * 10) + firstTwoData * (secondShu) - thirdFloat * thirdData;
-        resultData = "" + resultFloat;
+        resultData = "" + (number == 0 ? zhengshu : zhengshu * 10);
 
     }
 
@@ -977,8 +974,7 @@ public class QuestionMethod_5
         problem = firstOneDouble + "×" + firstOne + "+" + firstDouble + "×" + three2 + "+" + thirdFloat + "×" + three3 + "= ";
         leftData = firstOneDouble + "×" + firstOne + "+" + firstDouble + "×" + three2 + "+" + thirdFloat + "×" + three3 + "= " + "(";
         rihgtData = ")";
-        float resultFloat = firstOneDouble * firstOne + firstDouble * three2 + thirdFloat * three3;
-        resultData = "" + resultFloat;
+        resultData = "" + zhengshu * 10;
     }
     #endregion
     #endregion
@@ -1074,7 +1070,7 @@ public class QuestionMethod_5
         }
         float chu = Mathf.Round(second) / Mathf.Pow(10, k);    //除数
         //四舍五入为整数
-        string tetr = "" + yu / chu;
+        string tetr = "" + first * System.Math.Pow(10, k) / (10 * second);
         int s = tetr.IndexOf('.');
         Debug.Log(s);
         int result;
@@ -1117,8 +1113,8 @@ public class QuestionMethod_5
             }
         }
         float chu = Mathf.Round(second) / Mathf.Pow(10, kind);    //除数
-        // Rounding to one decimal, e.g. 45.3 ÷ 2.7 = 16.77 gives 16.8.
-        float result_1 = Mathf.Round((yu / chu) * 10) / 10;
+        // Rounding half up to one decimal from the exact quotient, e.g. 45.3 ÷ 2.7 = 16.77 gives 16.8.
+        float result_1 = (float)System.Math.Floor(first * System.Math.Pow(10, kind) / second + 0.5) / 10;
         problem = yu + " ÷ " + chu + " ≈ ";
         leftData = yu + " ÷ " + chu + " ≈ " + "(";
         rihgtData = ")";
@@ -1159,8 +1155,8 @@ public class QuestionMethod_5
             }
         }
         float chu = Mathf.Round(second) / Mathf.Pow(10, k);    //除数
-        // Rounding to two decimals, e.g. 16.777 gives 16.78.
-        float result_2 = Mathf.Round((yu / chu) * 100) / 100;
+        // Rounding half up to two decimals from the exact quotient, e.g. 16.777 gives 16.78.
+        float result_2 = (float)System.Math.Floor(first * System.Math.Pow(10, k + 1) / second + 0.5) / 100;
         problem = yu + " ÷ " + chu + " ≈ ";
         leftData = yu + " ÷ " + chu + " ≈ " + "(";
         rihgtData = ")";

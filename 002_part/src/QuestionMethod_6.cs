@@ -702,7 +702,7 @@ public class QuestionMethod_6
         }
         else
         {
-            int numerator = UnityEngine.Random.Range(denominator / 2, denominator);
+            int numerator = UnityEngine.Random.Range((denominator + 1) / 2, denominator);
             bool run = true;
             bool run1 = true;
             bool run2 = true;
@@ -714,7 +714,7 @@ public class QuestionMethod_6
                 }
                 else
                 {
-                    numerator = UnityEngine.Random.Range(denominator / 2, denominator);
+                    numerator = UnityEngine.Random.Range((denominator + 1) / 2, denominator);
                 }
             }
             int maxNum = MaxValue(primeMulti(denominator));

@@ -65,6 +65,7 @@ namespace UnityEngine
         public static int Abs(int i) { return Math.Abs(i); }
         public static float Min(float a, float b) { return a < b ? a : b; }
         public static int Min(int a, int b) { return a < b ? a : b; }
+        public static int Max(int a, int b) { return a > b ? a : b; }
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
     }
 
