@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -60,6 +61,36 @@ public class Grade3DrillTests
         Assert.Equal(20, Utils.practiceDataList[0].practiceRecordList.Count);
         Assert.Contains("\"errorTopicIndex\":31", File.ReadAllText(Path.Combine(folder, "Error_3.json")));
         Assert.Contains("\"practiceTitleIndex\":31", File.ReadAllText(Path.Combine(folder, "Practice_3.json")));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void AConfirmWithNothingTypedOnTheFractionPadIsIgnoredAndThePadStaysOn()
+    {
+        Game.Start(grade: 3);
+        Game.Click("chooseTopicBtn");
+        Game.Click("31/chooseBtn");
+        UnityEngine.Random.InitState(3);
+        Game.Click("startBtn");
+        while (Field("resultData").IndexOf('—') <= 0)
+        {
+            Game.Click("skipBtn");
+        }
+        string remain = Game.Text("remainNum");
+        Game.Click("confirmBtn");
+        Assert.Equal(remain, Game.Text("remainNum"));
+        string[] fraction = Field("resultData").Split('?')[0].Split('—');
+        foreach (int part in new[] { 0, 1 })
+        {
+            Game.Click(part == 0 ? "up" : "down");
+            fraction[part].ToList().ForEach(c => Game.Click("key" + c));
+        }
+        Game.Click("confirmBtn");
+        while (GameObject.Find("computePanel") != null)
+        {
+            Game.Click("skipBtn");
+        }
+        Assert.Equal("1", Game.Text("overPanel(Clone)/rightNum"));
         Assert.Empty(Host.Errors);
     }
 
