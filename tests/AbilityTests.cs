@@ -149,6 +149,33 @@ public class AbilityTests
         Assert.Empty(Host.Errors);
     }
 
+    [Theory]
+    [InlineData(3, 8)]
+    [InlineData(4, 1)]
+    public void AConfirmWithABlankLeftEmptyIsIgnored(int grade, int seed)
+    {
+        OpenChooser(grade);
+        Game.Click("0/chooseBtn");
+        UnityEngine.Random.InitState(seed);
+        Game.Click("startBtn");
+        while (!Field("rightQues").StartsWith("usually"))
+        {
+            Game.Click("skipBtn");
+        }
+        string remain = Game.Text("remainNum");
+        Game.Click("ButtonClick_1");
+        Game.Click("confirmBtn");
+        Assert.Equal(remain, Game.Text("remainNum"));
+        Answer();
+        while (Screen() != null)
+        {
+            Game.Click("skipBtn");
+        }
+        Assert.Equal("1", Game.Text("rightNum"));
+        Assert.DoesNotContain(Utils.errorDataList.Single().errorRecordList, r => r.Split('|')[1].Contains("①"));
+        Assert.Empty(Host.Errors);
+    }
+
     [Fact]
     public void EachBlankIsMarkedAndAQuestionCountsRightOnlyWithEveryBlankRight()
     {
@@ -167,6 +194,7 @@ public class AbilityTests
         GameObject.Find("showContent").transform.GetChild(3).GetComponent<Button>().onClick.Invoke();
         Host.Run(1);
         Assert.Equal(new[] { "right", "wrong" }, new[] { "mark1", "mark2" }.Select(m => GameObject.Find("infoContent/questionPrefab_usually(Clone)/" + m).GetComponent<Image>().sprite.name));
+        Game.Click("closeDetailBtn"); // the open detail would keep later tests' blanks from taking taps
         PracticeRecordData record = JsonUtility.FromJson<PracticeRecordList>(File.ReadAllText(Path.Combine(folder, "Practice_4.json"))).PracticeRecordJson[0];
         Assert.Equal(new[] { 2, 3 }, new[] { record.rightNum, record.errorNum });
         Assert.Equal(3, Utils.errorDataList.Single().errorRecordList.Count);

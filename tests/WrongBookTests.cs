@@ -136,6 +136,24 @@ public class WrongBookTests
         Assert.Empty(Host.Errors);
     }
 
+    [Theory]
+    [InlineData(3)]
+    [InlineData(4)]
+    public void AnAbilityRedoIgnoresAConfirmWithABlankLeftEmpty(int grade)
+    {
+        string folder = Seed(grade, true, Topic(0, "1时=(①)分。||usually|60"));
+        Game.Click("titlePrefabs_3/open");
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        Game.Click("ButtonClick_1");
+        Game.Click("confirmBtn");
+        Assert.NotNull(GameObject.Find("computePanel"));
+        Answer("60");
+        Assert.Equal("1", Game.Text("rightNum"));
+        Assert.Empty(Saved(folder, grade));
+    }
+
     [Fact]
     public void PrintHandsTheChosenTopicsQuestionsToThePrinter()
     {

@@ -496,8 +496,9 @@ public class BillingCompute_3 : MonoBehaviour
 
         Debug.Log(result);
 
-        // An empty answer is ignored, so nothing is graded until the prefab returns some input.
-        if (result != "" && isConfirmBtn)
+        // An empty answer is ignored, and so is one with a blank still empty: the prefab hands
+        // back that blank's placeholder (①…).
+        if (result != "" && result.IndexOfAny("①②③④".ToCharArray()) < 0 && isConfirmBtn)
         {
             ComputeNum_More(result);
             

@@ -383,7 +383,7 @@ public class BillingCompute_4 : MonoBehaviour
 
     /// <summary>
     /// Reads the answer currently held by the question object into result. An empty result means
-    /// nothing has been answered yet.
+    /// nothing has been answered yet; a blank still empty reads as its placeholder (①…).
     /// </summary>
     private void GetObjResultData(string name, ref string result)
     {
@@ -729,7 +729,7 @@ public class BillingCompute_4 : MonoBehaviour
         // isConfirmBtn blocks repeated OK presses during the 0.5 s delay before the next question.
         // Without it, one question could be marked and recorded twice. NextQuestion resets the
         // flag.
-        if (s != "" && isConfirmBtn)
+        if (s != "" && s.IndexOfAny("①②③④".ToCharArray()) < 0 && isConfirmBtn)
         {
             ComputeNum_More(s);
             // The delay leaves time for the right/wrong marks and sound before the question object

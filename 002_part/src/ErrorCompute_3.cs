@@ -388,7 +388,7 @@ public class ErrorCompute_3 : MonoBehaviour
         string resultBack = "";
         GetObjResultData(types[0], ref resultBack);
         Debug.Log(resultBack);
-        if (resultBack != "")
+        if (resultBack != "" && resultBack.IndexOfAny("①②③④".ToCharArray()) < 0)
         {
             if (isConfirmBtn)
             {

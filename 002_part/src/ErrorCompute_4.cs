@@ -424,7 +424,8 @@ public class ErrorCompute_4 : MonoBehaviour
 
     /// <summary>
     /// Reads the child's answer back out of the worksheet into result. An empty result means
-    /// nothing was entered, and the confirm is then ignored.
+    /// nothing was entered, and a blank still empty reads as its placeholder (①…); the confirm is
+    /// then ignored.
     /// </summary>
     void GetObjResultData(string name,ref string result)
     {
@@ -694,7 +695,7 @@ public class ErrorCompute_4 : MonoBehaviour
 
         Debug.Log(result);
 
-        if (result != "")
+        if (result != "" && result.IndexOfAny("①②③④".ToCharArray()) < 0)
         {
             if (isConfirmBtn)
             {
