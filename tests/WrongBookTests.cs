@@ -45,7 +45,7 @@ public class WrongBookTests
     /// <summary>Types the answer on the redo keypad and confirms it.</summary>
     static void Answer(string typed)
     {
-        typed.ToList().ForEach(c => Game.Click("key" + c));
+        typed.ToList().ForEach(c => Game.Click(c == '.' ? "dotBtn" : "key" + c));
         Game.Click("confirmBtn");
     }
 
@@ -152,6 +152,21 @@ public class WrongBookTests
         Answer("60");
         Assert.Equal("1", Game.Text("rightNum"));
         Assert.Empty(Saved(folder, grade));
+    }
+
+    [Theory]
+    [InlineData(4, "160 × 240 = |||38400")]
+    [InlineData(5, "0.8 × 0.71 = |||0.568")]
+    public void APlainRedoTakesAnswersAsLongAsTheDrillDoes(int grade, string record)
+    {
+        string folder = Seed(grade, false, Topic(0, record));
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        Answer(record.Split('|').Last());
+        Assert.Equal("1", Game.Text("rightNum"));
+        Assert.Empty(Saved(folder, grade));
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]

@@ -980,9 +980,9 @@ public class ErrorCompute_4 : MonoBehaviour
         }
         else
         {
-            // Plain input is built from the text shown on screen and capped at 4 characters.
+            // Plain input is built from the text shown on screen and capped at 9 characters.
             string input = inputNum.text + s;
-            if (input.Length < 5)
+            if (input.Length < 10)
             {
                 inputNum.text = input;
                 questionText.text = leftQues + input + rightQues;

@@ -290,7 +290,7 @@ public class ErrorCompute_5 : MonoBehaviour
 	private void TheDataProcessing(string s)
 	{
 		string tran_1 = inputNum.text + s;
-		if(tran_1.Length < 5)
+		if(tran_1.Length < 10)
 		{
 			inputNum.text = tran_1;
 			questionText.text = leftQues + tran_1 + rightQues;
