@@ -133,6 +133,24 @@ public class RecordsTests
     }
 
     [Fact]
+    public void RowsTickedBeforeLeavingThePageAreNotDeletedLater()
+    {
+        OpenPage(1, Drill("a", 1, 0, "5月3日"), Drill("b", 1, 0, "5月3日"), Drill("c", 1, 0, "5月3日"));
+        Game.Click("editBtn");
+        Game.Click("PracticePre_0/toggle");
+        Game.Click("closeRecordsBtn");
+        Game.Click("recordsBtn");
+        Assert.Null(GameObject.Find("clearPanel"));
+        Game.Click("editBtn");
+        Assert.Equal("清除记录(0)", Game.Text("clearText"));
+        Game.Click("PracticePre_2/toggle");
+        Assert.Equal("清除记录(1)", Game.Text("clearText"));
+        Game.Click("clearText");
+        Assert.Equal("5月3日,PracticePre_0:a,PracticePre_1:b", Page());
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void ClearAllEmptiesThePageAndTheFile()
     {
         string folder = OpenPage(1, Drill("a", 1, 0, "5月3日"), Drill("b", 1, 0, "5月2日"));

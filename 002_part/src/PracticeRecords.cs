@@ -29,6 +29,10 @@ public class PracticeRecords : MonoBehaviour
     }
     private void OnEnable()
     {
+        deleteList.Clear();
+        showDeleteNum = 0;
+        clearPanel.transform.Find("clearText").GetComponent<Text>().text = "清除记录(0)";
+        clearPanel.SetActive(false);
         InitPracticeRecords();
     }
     //删除所有子物体
