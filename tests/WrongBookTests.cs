@@ -15,15 +15,15 @@ public class WrongBookTests
         return new ErrorData { errorTitleIndex = idx / 10, errorTopicIndex = idx, errorRecordList = records.ToList() };
     }
 
-    /// <summary>Starts that grade with Error_GRADE.json holding these topics (能力提升 ones when biling), written as the drill scripts write it.</summary>
+    /// <summary>Starts that grade with Error_GRADE.json holding these topics (能力提升 ones when biling; names not set yet are filled in), written as the drill scripts write it.</summary>
     static string Seed(int grade, bool biling, params ErrorData[] topics)
     {
         string folder = Game.Start(grade: grade), type = biling ? "powerEnhancedText" : "volumeText";
         foreach (ErrorData topic in topics)
         {
             topic.isNeedBiling = biling;
-            topic.errorTitleName = LocaleManager.getLiteral(type).Split('|')[topic.errorTitleIndex];
-            topic.errorTopicName = LocaleManager.getLiteral(type + "_" + topic.errorTitleIndex).Split('|')[topic.errorTopicIndex % 10];
+            topic.errorTitleName = topic.errorTitleName ?? LocaleManager.getLiteral(type).Split('|')[topic.errorTitleIndex];
+            topic.errorTopicName = topic.errorTopicName ?? LocaleManager.getLiteral(type + "_" + topic.errorTitleIndex).Split('|')[topic.errorTopicIndex % 10];
         }
         File.WriteAllText(Path.Combine(folder, "Error_" + grade + ".json"), JsonUtility.ToJson(new ErrorDataList { ErrorJson = topics.ToList() }), Encoding.UTF8);
         return Game.Start(folder);
@@ -71,6 +71,26 @@ public class WrongBookTests
         Assert.Equal("全选（已选择2道题）", Game.Text("chooseNumText"));
         Game.Click("closeUnitBtn");
         Assert.Null(GameObject.Find("unitPanel"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void EachStudyAreasBookListsOnlyItsOwnUnitsErrors()
+    {
+        Game.Start(grade: 1);
+        string[] units = LocaleManager.getLiteral("volumeText").Split('|'), conversion = LocaleManager.getLiteral("unitConversionText").Split('|');
+        ErrorData money = Topic(0, "3元=|(   )|角|30|0");
+        money.errorTitleName = conversion[0];
+        money.errorTopicName = LocaleManager.getLiteral("unitConversionText_0").Split('|')[0];
+        Seed(1, false, Topic(0, "1 + 1 =|(   )||2|0"), money);
+        OpenUnit();
+        Assert.Equal(units[0] + ":1道错题", Rows("Content_Wrong"));
+        Assert.Equal(LocaleManager.getLiteral("volumeText_0").Split('|')[0] + ",1 + 1 =(   )", Rows("Content_Unit"));
+        Game.Click("closeUnitBtn");
+        Game.Click("closeWrongBtn");
+        Game.Click("titlePrefabs_1/open");
+        Game.Click("wrongBookBtn");
+        Assert.Equal(conversion[0] + ":1道错题", Rows("Content_Wrong"));
         Assert.Empty(Host.Errors);
     }
 

@@ -39,8 +39,8 @@ public class UnitError : MonoBehaviour
         int mSum = 0;
         _theDataList = _errorData;
 		_chooseNum.text="全选（已选择0道题）";
-        // All entries are assumed to share one errorTitleName, as wrongInterface groups them by
-        // title index.
+        // All entries share one errorTitleName, as wrongInterface groups them by title index and
+        // name.
         _unit.text = _theDataList[0].errorTitleName;
         for (int i = 0; i < _theDataList.Count; i++)
         {

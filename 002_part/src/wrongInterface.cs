@@ -71,7 +71,7 @@ public class wrongInterface : MonoBehaviour
             List<ErrorData> _SortErrorData=new List<ErrorData>();
             for (int j = 0; j < dataSize; j++)
             {
-                if(i == Utils.errorDataList[j].errorTitleIndex)
+                if(i == Utils.errorDataList[j].errorTitleIndex && _topic[i] == Utils.errorDataList[j].errorTitleName)
                 {
                     _SortErrorData.Add(Utils.errorDataList[j]);
                 }
