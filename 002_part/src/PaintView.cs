@@ -59,6 +59,12 @@ public class PaintView : MonoBehaviour
         lineInfo.Clear();
     }
 
+    // The paper goes away with its drill too, so its strokes are cleared then as well.
+    void OnDisable()
+    {
+        ClearLine();
+    }
+
     public void Close()
     {
         ClearLine();
