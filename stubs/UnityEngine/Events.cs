@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: UnityEvent and UnityAction. An event holds the calls wired
-// in a layout (persistent, resolved on the owner's object or its nearest ancestor when it fires)
-// and the listeners added by code; persistent calls run first, as in Unity.
+// in a layout (persistent, resolved on the owner's object or its nearest ancestor when it fires;
+// NAME.SetActive(b) and NAME.isOn(b), a Toggle's, act on object NAME) and the listeners added by
+// code; persistent calls run first, as in Unity.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -19,6 +20,11 @@ namespace UnityEngine.Events
 
         public void Run(GameObject owner, object dynamicValue, bool hasValue)
         {
+            if (target != null && method == "isOn")
+            {
+                target.GetComponent<UI.Toggle>().isOn = bool.Parse(argument);
+                return;
+            }
             if (target != null)
             {
                 target.SetActive(bool.Parse(argument ?? "true"));

@@ -266,7 +266,7 @@ namespace UnityEngine
             {
                 call.argument = value.Substring(paren + 1, value.Length - paren - 2);
             }
-            if (call.method == "SetActive")
+            if (call.method == "SetActive" || call.method == "isOn")
             {
                 call.target = Named(call.component, n);
             }
