@@ -424,7 +424,8 @@ public class ErrorCompute_4 : MonoBehaviour
 
     /// <summary>
     /// Reads the child's answer back out of the worksheet into result. An empty result means
-    /// nothing was entered, and the confirm is then ignored.
+    /// nothing was entered, and a blank still empty reads as its placeholder (①…); the confirm is
+    /// then ignored.
     /// </summary>
     void GetObjResultData(string name,ref string result)
     {
@@ -694,7 +695,7 @@ public class ErrorCompute_4 : MonoBehaviour
 
         Debug.Log(result);
 
-        if (result != "")
+        if (result != "" && result.IndexOfAny("①②③④".ToCharArray()) < 0)
         {
             if (isConfirmBtn)
             {
@@ -979,9 +980,9 @@ public class ErrorCompute_4 : MonoBehaviour
         }
         else
         {
-            // Plain input is built from the text shown on screen and capped at 4 characters.
+            // Plain input is built from the text shown on screen and capped at 9 characters.
             string input = inputNum.text + s;
-            if (input.Length < 5)
+            if (input.Length < 10)
             {
                 inputNum.text = input;
                 questionText.text = leftQues + input + rightQues;
