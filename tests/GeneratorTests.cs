@@ -37,6 +37,13 @@ public class GeneratorTests
             int answer = Convert.ToInt32(Evaluate(first.leftData.TrimEnd('=', ' ')));
             Assert.True(answer >= 0 && answer.ToString() == first.resultData, first.leftData + first.resultData);
         }
+        // grade 2, 乘除加减: 2 × 2 - c is drawn with Range(5, 4), which must not go below zero
+        QuestionMethod_2 second = new QuestionMethod_2();
+        for (int i = 0; i < 5000; i++)
+        {
+            second.CallTheCorrespondingMethod(62);
+            Assert.True(Evaluate(second.leftData.TrimEnd('=', ' ')) >= 0, second.leftData + second.resultData);
+        }
         // grade 3: 笔算 division always leaves a remainder; 能力提升 time and square keys, each type once a set
         Utils.myCalTye = MyCalculationType.Written;
         QuestionMethod_3 third = new QuestionMethod_3();
@@ -69,6 +76,14 @@ public class GeneratorTests
             }
         }
         Assert.Equal(3, seen);
+        // grade 3 能力提升 集合: both = violin + piano + neither - total is never negative
+        for (int i = 0; i < 300; i++)
+        {
+            third.CallTheCorrespondingMethod_Billing(80, 2, 20);
+            MatchCollection counts = Regex.Matches(third.leftData, "\\d+");
+            Assert.Equal(int.Parse(counts[1].Value) + int.Parse(counts[2].Value) + int.Parse(counts[3].Value) - int.Parse(counts[0].Value) + "", third.resultData);
+            Assert.DoesNotContain("-", third.resultData);
+        }
         // grade 4: 平方千米 is spelled right in 单位换算 and in 能力提升
         Utils.myCalTye = MyCalculationType.Conversion;
         QuestionMethod_4 fourth = new QuestionMethod_4();

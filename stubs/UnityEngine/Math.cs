@@ -73,14 +73,14 @@ namespace UnityEngine
     {
         static System.Random random = new System.Random();
 
-        /// <summary>Random integer from min up to max, max left out; with max below min, from above max up to min.</summary>
+        /// <summary>Random integer from min up to max, max left out; with max below min, the two are swapped.</summary>
         public static int Range(int min, int max)
         {
             if (min < max)
             {
                 return random.Next(min, max);
             }
-            return min == max ? min : min - random.Next(0, min - max);
+            return min == max ? min : random.Next(max, min);
         }
 
         public static void InitState(int seed)
