@@ -69,7 +69,7 @@ public class DrillFourFiveTests
             Utils.myCalTye = type;
             foreach (int index in type == MyCalculationType.Conversion ? new[] { 0, 10, 20 } : new[] { 0, 1 })
             {
-                for (int i = 0; i < 100; i++)
+                for (int i = 0; i < 20000; i++)
                 {
                     question.CallTheCorrespondingMethod(index);
                     string shown = question.leftData + question.rihgtData;

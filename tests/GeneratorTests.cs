@@ -84,15 +84,16 @@ public class GeneratorTests
             Assert.Equal(int.Parse(counts[1].Value) + int.Parse(counts[2].Value) + int.Parse(counts[3].Value) - int.Parse(counts[0].Value) + "", third.resultData);
             Assert.DoesNotContain("-", third.resultData);
         }
-        // grade 4: 平方千米 is spelled right in 单位换算 and in 能力提升
+        // grade 4: 平方千米 is spelled right in 单位换算 and in 能力提升, and 能力提升 shows no 3.6E+07
         Utils.myCalTye = MyCalculationType.Conversion;
         QuestionMethod_4 fourth = new QuestionMethod_4();
-        for (int n = 1; n <= 26; n++)
+        for (int n = 1; n <= 26 * 40; n++)
         {
             fourth.CallTheCorrespondingMethod(1);
             Assert.DoesNotContain("平米千米", fourth.leftData + fourth.rihgtData);
-            fourth.CallTheCorrespondingMethod_Billing(10, n, 26);
+            fourth.CallTheCorrespondingMethod_Billing(10, (n - 1) % 26 + 1, 26);
             Assert.DoesNotContain("平米千米", fourth.leftData);
+            Assert.DoesNotContain("E+", fourth.leftData);
         }
         // grade 5 笔算: 简便运算（二） keys are the exact sum; 近似数 keys round the exact product or quotient half up
         Utils.myCalTye = MyCalculationType.Written;

@@ -284,10 +284,10 @@ public partial class QuestionMethod_4
         var i = Random.Range(1, 100);
         var i1 = Random.Range(1, 100);
         var i2 = Random.Range(3, 7);
-        // Mathf.Pow returns a float, so `f` and the converted answer are floats. With exponents
-        // 3–6, values below 1000000 m² convert to fractional km². For example, 45*10^4 = 450000 m²
-        // gives 0.45.
-        var f = i1 * Mathf.Pow(10, i2);
+        // `f` and the converted answer are doubles, so 36*10^6 m² reads 36000000, not 3.6E+07. With
+        // exponents 3–6, values below 1000000 m² convert to fractional km². For example,
+        // 45*10^4 = 450000 m² gives 0.45.
+        var f = i1 * System.Math.Pow(10, i2);
         var s = i + "平方千米=(①)平方米；\n"+ f + "平方米=(②)平方千米。";
         var i3 = i*1000000;
         var s1 = f / 1000000;

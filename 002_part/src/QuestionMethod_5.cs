@@ -518,8 +518,8 @@ public class QuestionMethod_5
         leftData = first_1 + " × " + second_2 + " = " + "(";
         rihgtData = ")";
         // Both decimal shifts apply to the integer product, e.g. 1.23 × 0.4 gives 492/1000 =
-        // 0.492.
-        resultData = "" + Mathf.Round((first * second)) / (Mathf.Pow(10, last_1) * Mathf.Pow(10, last_2));
+        // 0.492. In decimal, so 0.011 × 0.003 gives 0.000033, not 3.3E-05.
+        resultData = "" + (decimal)(first * second) / (decimal)System.Math.Pow(10, last_1 + last_2);
          topicName = "";
     }
 
