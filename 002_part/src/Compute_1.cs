@@ -296,6 +296,10 @@ public class Compute_1 : MonoBehaviour
     /// </summary>
     public void SkipQuestion()
     {
+        if (isConfirmBtn == false)
+        {
+            return;
+        }
         isNextQuestion = true;
         topicList.Add(leftQues + "|(   )|" + rightQues + "|" + resultData + "|" + flag);
         boolList.Add("0");
