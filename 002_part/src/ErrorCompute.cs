@@ -165,7 +165,10 @@ public class ErrorCompute : MonoBehaviour
                 rightOrWrongImage.GetComponent<Image>().sprite = rightImage;//设置正确
                 // The correct record is removed in place, so textIndex is not advanced. The next
                 // record moves into the same index.
-                Utils.SelectedDataList[listIndex].errorRecordList.Remove(Utils.SelectedDataList[listIndex].errorRecordList[textIndex]);//删除已经回答正确的那条数据
+                if (textIndex < Utils.SelectedDataList[listIndex].errorRecordList.Count)
+                {
+                    Utils.SelectedDataList[listIndex].errorRecordList.Remove(Utils.SelectedDataList[listIndex].errorRecordList[textIndex]);//删除已经回答正确的那条数据
+                }
             }
             else
             {
@@ -183,17 +186,22 @@ public class ErrorCompute : MonoBehaviour
 
             // When a group is used up, review moves to the next group. After the last group it
             // wraps to the first, so questions can repeat until topicNum have been shown.
-            if (textIndex >= Utils.SelectedDataList[listIndex].errorRecordList.Count)//小数据集的下标是否大于其数据长度
-            {
-                listIndex++;//大数据集的下标+1
-                textIndex = 0;//小数据集的下标至0
-            }
+            AdvanceRecordIndex();
+            Invoke("NextWrongQuestion", 0.5f);//0.5秒进行下一题操作
+			isConfirmBtn = false;
+        }
+    }
+
+    private void AdvanceRecordIndex()
+    {
+        for (int n = 0; n < Utils.SelectedDataList.Count && textIndex >= Utils.SelectedDataList[listIndex].errorRecordList.Count; n++)//小数据集的下标是否大于其数据长度
+        {
+            listIndex++;//大数据集的下标+1
+            textIndex = 0;//小数据集的下标至0
             if (listIndex >= Utils.SelectedDataList.Count)//大数据集的下标大于了总的数据集
             {
                 listIndex = 0;
             }
-            Invoke("NextWrongQuestion", 0.5f);//0.5秒进行下一题操作
-			isConfirmBtn = false;
         }
     }
 
@@ -333,6 +341,8 @@ public class ErrorCompute : MonoBehaviour
         // Skipping records no answer and counts as neither right nor wrong, but it still uses up a
         // question number.
         isNextQuestion = true;//下一题
+        textIndex++;//小数据集的下标加1
+        AdvanceRecordIndex();
         NextWrongQuestion();//下一题操作
     }
 
