@@ -162,7 +162,10 @@ public class ErrorCompute_1 : MonoBehaviour
                 }
                 // A correct answer removes the record, so textIndex already points at the next one
                 // and is not advanced; a wrong answer keeps it and steps past.
-                Utils.SelectedDataList[listIndex].errorRecordList.Remove(Utils.SelectedDataList[listIndex].errorRecordList[textIndex]);
+                if (textIndex < Utils.SelectedDataList[listIndex].errorRecordList.Count)
+                {
+                    Utils.SelectedDataList[listIndex].errorRecordList.Remove(Utils.SelectedDataList[listIndex].errorRecordList[textIndex]);
+                }
             }
             else
             {
