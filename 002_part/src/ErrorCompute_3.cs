@@ -137,11 +137,15 @@ public class ErrorCompute_3 : MonoBehaviour
             }
 
             // The layout flag is always read from the first record of the first group, not from
-            // the current listIndex/textIndex. The flag is the last '|' field, so a record such as
-            // "8.4|14.5|7.1|√||" gives an empty flag.
-            string flagList = Utils.SelectedDataList[0].errorRecordList[0];
-            string[] errorStr = flagList.Split('|');
-            flag = errorStr[errorStr.Length-1];
+            // the current listIndex/textIndex, and is kept as it was once that group is empty.
+            // The flag is the last '|' field, so a record such as "8.4|14.5|7.1|√||" gives an
+            // empty flag.
+            if (Utils.SelectedDataList[0].errorRecordList.Count > 0)
+            {
+                string flagList = Utils.SelectedDataList[0].errorRecordList[0];
+                string[] errorStr = flagList.Split('|');
+                flag = errorStr[errorStr.Length-1];
+            }
             if (flag.Equals("1")) {
                 computeBg.GetComponent<RectTransform>().localPosition = new Vector2(0f, 0f);
             }
@@ -888,6 +892,10 @@ public class ErrorCompute_3 : MonoBehaviour
     /// </summary>
     public void SkipQuestion()
     {
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
         NextWrongQuestion();
     }
