@@ -1025,6 +1025,8 @@ public class ErrorCompute_4 : MonoBehaviour
         // toward remainNum.
         isNextQuestion = true;
 
+        textIndex++;
+
         NextWrongQuestion();
     }
 
