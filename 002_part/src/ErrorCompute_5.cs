@@ -106,6 +106,13 @@ public class ErrorCompute_5 : MonoBehaviour
 	
 	private void ErrorUnitCompute()
 	{
+		int tries = 0;
+		while(Utils.SelectedDataList[listIndex].errorRecordList.Count == 0 && tries < Utils.SelectedDataList.Count)
+		{
+			listIndex = (listIndex + 1) % Utils.SelectedDataList.Count;
+			textIndex = 0;
+			tries ++;
+		}
 		if(Utils.SelectedDataList[listIndex].errorRecordList.Count > 0)
 		{
 			string[] values = Utils.SelectedDataList[listIndex].errorRecordList[textIndex].Split(new char[] { '|' });
@@ -299,7 +306,21 @@ public class ErrorCompute_5 : MonoBehaviour
 	
 	public void SkipQuestion()
 	{
+		if(!isConfirmBtn)
+		{
+			return;
+		}
 		isNextQuestion = true;
+		textIndex ++;
+		if(textIndex >= Utils.SelectedDataList[listIndex].errorRecordList.Count)
+		{
+			listIndex ++;
+			textIndex = 0;
+		}
+		if(listIndex >= Utils.SelectedDataList.Count)
+		{
+			listIndex = 0;
+		}
 		NextWrongQuestion();
 	}
 	
