@@ -111,11 +111,16 @@ public class ErrorCompute_6 : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the record at SelectedDataList[listIndex] and errorRecordList[textIndex]. If that list
-    /// is empty, nothing is shown and titleObj keeps its old value.
+    /// Shows the record at SelectedDataList[listIndex] and errorRecordList[textIndex]. Empty groups
+    /// are skipped; if every list is empty, nothing is shown and titleObj keeps its old value.
     /// </summary>
     private void ErrorUnitCompute()
     {
+        for (int i = 0; i < Utils.SelectedDataList.Count && Utils.SelectedDataList[listIndex].errorRecordList.Count == 0; i++)
+        {
+            listIndex = (listIndex + 1) % Utils.SelectedDataList.Count;
+            textIndex = 0;
+        }
         if (Utils.SelectedDataList[listIndex].errorRecordList.Count>0)
         {
             // A record is '|'-separated. Field 0 is the formula, field 2 is kept and written back,
@@ -303,8 +308,8 @@ public class ErrorCompute_6 : MonoBehaviour
         {
             AndroidManager.GetInstance().ShowAD(3);
         }
-        // The session is over once topicNum questions have been answered.
-        if (remainNum > topicNum)
+        // The session is over once topicNum questions have been answered or no records are left.
+        if (remainNum > topicNum || !HasRemainingRecord())
         {
             for (int i = 0; i < Utils.errorDataList.Count; i++)
             {
@@ -326,6 +331,18 @@ public class ErrorCompute_6 : MonoBehaviour
         // Removes the old formula object before ErrorUnitCompute creates a new one.
         Destroy(titleObj);
         ErrorUnitCompute();
+    }
+
+    private bool HasRemainingRecord()
+    {
+        for (int i = 0; i < Utils.SelectedDataList.Count; i++)
+        {
+            if (Utils.SelectedDataList[i].errorRecordList.Count > 0)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     //输入数字
