@@ -789,10 +789,10 @@ public partial class QuestionMethod_2
 
         if (num5 == 0)
         {
-            //第一条线段比第三条线段短(①)厘米。
-            text2 = ("第一条线段比第三条线段短(①)厘米。");
-            text3 = ("第一条线段比第三条线段短(       )厘米。");
-            result = num3 - num1;
+            //第一条线段比第三条线段长(①)厘米。
+            text2 = ("第一条线段比第三条线段长(①)厘米。");
+            text3 = ("第一条线段比第三条线段长(       )厘米。");
+            result = num1 - num3;
             resultData = result + "";
         }
         else if (num5 == 1)
@@ -1044,7 +1044,7 @@ public partial class QuestionMethod_2
         leftData = ("同学们要坐车去博物馆，一班有" + firstNUm + "个人，二班有" +
            sencondNUm + "个人，红色大巴车限乘40人，黄色大巴车限乘50人，要租哪辆大巴车合适呢？(" + "\u00A0" + ")");
         // The options sit between two "&" marks, in the same layout as the choice types above.
-        rihgtData = "&" + data1[0] + data1[1] + "&";
+        rihgtData = "judgment&" + data1[0] + data1[1] + "&";
         topicName = "";
         resultData = "B";
         string text = "同学们要坐车去博物馆，一班有" + firstNUm + "个人，二班有" +
