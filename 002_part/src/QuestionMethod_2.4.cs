@@ -407,13 +407,13 @@ public partial class QuestionMethod_2
     {
         //你补充的数字
         int addNumber1 = UnityEngine.Random.Range(5, 20);
-        // The giver's lead is the amount given plus the remaining lead, as the code computes it.
-        // For example 15 + 10 = 25.
+        // The giver's lead is twice the amount given plus the remaining lead, since the giver
+        // loses it and the receiver gains it. For example 2 × 15 + 10 = 40.
         int addNumber2 = UnityEngine.Random.Range(3, 16);
         leftData = "浩浩给妹妹" + addNumber1 + "张邮票后，还比妹妹多" + addNumber2 + "张，原来浩浩比妹妹多(①)张邮票。";
         rihgtData = "usually";
         topicName = "";
-        int anAnswerNumber = addNumber1 + addNumber2;
+        int anAnswerNumber = addNumber1 * 2 + addNumber2;
         resultData = "" + anAnswerNumber;
         problem = "浩浩给妹妹" + addNumber1 + "张邮票后，还比妹妹多" + addNumber2 + "张，原来浩浩比妹妹多(      )张邮票。" + "&" + "usually";
 
