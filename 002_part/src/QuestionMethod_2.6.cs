@@ -41,7 +41,7 @@ public partial class QuestionMethod_2 : MonoBehaviour
     {
         int num = Random.Range(3, 5);    // (4)
         int num2 = 11 - num;    // (7)
-        int num3 = num2 * 100;    // (700)
+        int num3 = num * 100;    // (400)
         leftData = "一只羊和一车苹果共重"+num3+"千克，一只羊和"+num2+"车苹果共重1吨，你知道1车苹果重(①)千克吗？（每车苹果的重量是相同的）。";
         rihgtData = "usually"; topicName = "";
         resultData = "100";
@@ -187,7 +187,7 @@ public partial class QuestionMethod_2 : MonoBehaviour
         // Cutting into num pieces takes num-1 cuts.
         num4 = num - 1;
         // The per-piece length is converted from metres to decimetres by multiplying by 10.
-        resultData = num4.ToString() + (num2 * 10);
+        resultData = num4.ToString() + "_" + (num2 * 10);
         problem = "一条长" + num3 + "米的绳子，把它剪成长度一样的" + num + "段，需要剪(       )次，每段长(        )分米？" + "&" + rihgtData;
 
     }
@@ -525,7 +525,7 @@ public partial class QuestionMethod_2 : MonoBehaviour
         leftData = "小明和小红去杭州旅游，每张火车票" + num5 + "元，两个人要准备(①)元钱买车票。";
         rihgtData = "usually";
         topicName = "";
-        resultData = (num5 * 4).ToString();
+        resultData = (num5 * 2).ToString();
         problem = "小明和小红去杭州旅游，每张火车票" + num5 + "元，两个人要准备(       )元钱买车票。" + "&" + rihgtData;
 
     }
@@ -552,7 +552,7 @@ public partial class QuestionMethod_2 : MonoBehaviour
         rihgtData = "judgment" + "&" + rihgtDatas[0] + rihgtDatas[1] + "&";
         leftData = rihgtData_1;
         topicName = "";
-        resultData = "B";
+        resultData = (num7 + num11 <= num6) ? "A" : "B";
         problem = rihgtData_1 + "&" + rihgtData;
 
     }
@@ -654,9 +654,9 @@ public partial class QuestionMethod_2 : MonoBehaviour
 
     void ThreeDigitMinusThreeDigitPrint(int size)
     {
-        // Requests under 20 draw from an 18-entry pool, so a size of 19 would ask for more topics
+        // Requests under 19 draw from an 18-entry pool, so no request asks for more topics
         // than the pool holds.
-        if (size < 20)
+        if (size < 19)
             ThreeDigitMinusThreeDigitWay(0, 18, size);
         else
         {
