@@ -54,7 +54,7 @@ public partial class QuestionMethod_2
             int x = Random.Range(1, a - d - 1);
             int A = a * 100 + b * 10 + c;
             int B = d * 100 + e * 10 + f;
-            int C = g * 100 + h * 10 + x;
+            int C = x * 100 + g * 10 + h;
             leftData = "涵涵家距离学校" + A + "米，小红先是小跑了"+B +"米，然后慢走了"+C +"米，还剩下(①)米才到学校。";
             rihgtData = "usually";
             topicName = "";
@@ -86,15 +86,15 @@ public partial class QuestionMethod_2
             int e = Random.Range(1, c);
             int A = a * 100 + b * 10 + c;
             int B = h * 100 + d * 10 + e;
-            leftData = "王老师批改二年级数学试卷，已经批改了" + A + "份，二年级总共有"+B +"人，还剩下(①)份试卷没批改完。";
+            leftData = "王老师批改二年级数学试卷，已经批改了" + B + "份，二年级总共有"+A +"人，还剩下(①)份试卷没批改完。";
             rihgtData = "usually";
             topicName = "";
          
             int ans = A - B;
             resultData = ans + "";
 
-            problem = "王老师批改二年级数学试卷，已经批改了" + A +
-                             "份，二年级总共有" + B +
+            problem = "王老师批改二年级数学试卷，已经批改了" + B +
+                             "份，二年级总共有" + A +
                              "人，还剩下(       )份试卷没批改完。" + "&" + rihgtData;
                  
     }
@@ -188,7 +188,7 @@ public partial class QuestionMethod_2
         
      
             int A = Random.Range(251, 300);
-            int B = Random.Range(545, 100);
+            int B = Random.Range(45, 100);
             leftData = "上午卖了"+A +"千克橘子，下午比上午少卖"+B +"千克，总共卖了(①)千克橘子。";
             rihgtData = "usually";
             topicName = "";
@@ -248,7 +248,7 @@ public partial class QuestionMethod_2
             rihgtData = "usually";
             topicName = "";
          
-            int ans = B - (b - a) * 10 - (d - c);
+            int ans = B - (b - a) * 10 - (c - d);
             resultData = ans + "";
 
             problem = "琪琪在做一道减法题，把被减数十位上的" + a + "错写成了" + b +
@@ -333,8 +333,8 @@ public partial class QuestionMethod_2
             rihgtData = "usually";
             topicName = "";
          
-            // The answer is 180 minus the gap between the two gifts.
-            int ans = 180 - Mathf.Abs((a- b));
+            // The answer is 180 minus the gift received plus the gift given.
+            int ans = 180 - a + b;
             resultData = ans + "";
 
             problem = "乐乐、伊伊、琪琪三个人在集邮票，乐乐给了伊伊" + a +
@@ -468,7 +468,7 @@ public partial class QuestionMethod_2
 
     
     /// <summary>
-    /// Draws lengh questions without replacement from a list rebuilt from num. startNum is added to
+    /// Draws lengh questions from a list rebuilt from num, refilling it when it empties. startNum is added to
     /// each drawn entry.
     /// </summary>
     private void FoldRecognitionWay(int startNum,int num,int lengh)
@@ -478,6 +478,8 @@ public partial class QuestionMethod_2
         int i;
         for (int j = 0; j < lengh; ++j)
         {
+            if (topicList.Count == 0)
+                TopicListInit(num);
             i = Random.Range(0, topicList.Count);
             FoldRecognition( startNum+topicList[i]);
             topics += problem + ";";
@@ -842,7 +844,7 @@ public partial class QuestionMethod_2
         int a;
         int b = Random.Range(2, 6);
         a = Random.Range(3, 11);
-        leftData = "一根彩带，小亮剪了" + b + "次，每次剪" + a + "分米，那这根彩带的长度是(①)米。";
+        leftData = "一根彩带，小亮剪了" + b + "次，每次剪" + a + "分米，那这根彩带的长度是(①)分米。";
         rihgtData = "usually";
         topicName = "";
      
@@ -851,7 +853,7 @@ public partial class QuestionMethod_2
         int ans = (b + 1) * a;
         resultData = ans + "";
 
-        problem = "一根彩带，小亮剪了" + b + "次，每次剪" + a + "分米，那这根彩带的长度是(       )米。" + "&" + rihgtData;
+        problem = "一根彩带，小亮剪了" + b + "次，每次剪" + a + "分米，那这根彩带的长度是(       )分米。" + "&" + rihgtData;
           
 
        
@@ -916,7 +918,7 @@ public partial class QuestionMethod_2
         rihgtData = "usually";
         topicName = "";
      
-        int ans = a;
+        int ans = a + b;
         resultData = ans + "";
 
         problem = b + "年前，爸爸的年龄正好是明明的6倍，我和爸爸今年的年龄和是" + c + "岁，那明明今年是(       )岁。" + "&" + rihgtData;
@@ -1018,6 +1020,8 @@ public partial class QuestionMethod_2
         int i;
         for (int j = 0; j < lengh; ++j)
         {
+            if (topicList.Count == 0)
+                TopicListInit(num);
             i = Random.Range(0, topicList.Count);
             TenHundredThousandOneDigit(startNum + topicList[i]);
             topics += problem + ";";
