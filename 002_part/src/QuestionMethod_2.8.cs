@@ -254,6 +254,10 @@ public partial class QuestionMethod_2
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int c = UnityEngine.Random.Range(0, topicList.Count);
             // The drawn value is offset by startNum, so a pool starting at 0 can map onto any
             // block of generator indices.
@@ -647,6 +651,10 @@ public partial class QuestionMethod_2
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int c = UnityEngine.Random.Range(0, topicList.Count);
             RectanglesAndSquares(startNum + topicList[c]);
             topics = topics + problem + ";";
