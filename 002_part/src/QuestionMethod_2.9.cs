@@ -92,8 +92,8 @@ public partial class QuestionMethod_2 {
 		leftData = str;
 		rihgtData = "usually";
 		topicName = "";
-		// a=12 gives 48.
-		int result = num1 * 4;
+		// a=12 gives 24.
+		int result = num1 * 2;
 		resultData = result + "";
 		str = "一条长" + num1 + "厘米的长方形的手帕，正好可以剪成两个正方形，每个正方形的周长是(       )厘米。";
 		problem = str + "&" + rihgtData;
@@ -105,8 +105,8 @@ public partial class QuestionMethod_2 {
 		leftData = str;
 		rihgtData = "usually";
 		topicName = "";
-		// a=5 gives 80.
-		int result = a * 16;
+		// a=5 gives 40.
+		int result = a * 8;
 		resultData = result + "";
 		str = "有一个由四小块大小相同的正方形组成的边长为" + a + "厘米的拼图，四个小正方形的总周长是(      )厘米。";
 		problem = str + "&" + rihgtData;
@@ -315,7 +315,7 @@ public partial class QuestionMethod_2 {
 
 	void Score_4()
 	{
-		int a = Random.Range (3, 10);
+		int a = Random.Range (4, 10);
 		int b = Random.Range (1, 10);
 
 		// The total is a*b, so 1/a of it is b and 3/a of it is 3b.
@@ -336,7 +336,7 @@ public partial class QuestionMethod_2 {
 		leftData = str;
 		rihgtData = "Score";
 		topicName = "";
-		resultData = (a-2)+"";
+		resultData = (a-2)+"_"+a;
 		str = "植树活动，总共要植树"+a*b+"棵，上午种了_2\n—\n"+a+"_，还剩下( )分之( )没有完成。";
 		problem = str + "&" + rihgtData;
 	}
@@ -495,7 +495,7 @@ public partial class QuestionMethod_2 {
 
 	void MathWideAngleSetPrint (int size)
 	{
-		if (size < 10) {
+		if (size < 9) {
 			MathWideAngleSetWay (0, 8,size);
 		} else {
 			for(int i = 0; i < size ; i++)
@@ -586,10 +586,10 @@ public partial class QuestionMethod_2 {
 	}
 	void MathWideAngleSet_2()
 	{
-		int a2 = Random.Range(40, 60);
 		int b2 = Random.Range(20, 30);
 		int c2 = Random.Range(20, 33);
 		int d2 = Random.Range(3, 6);
+		int a2 = Random.Range(40, Mathf.Min(60, b2 + c2 + d2));
 		string str = "学校乐器队收了"+a2+"名新学员，其中会拉小提琴的有"+b2+"名，会弹钢琴的有"+c2+"人，两项都不会的有"+d2+"人。两项都会的有(①)名。";
 		leftData = str;
 		rihgtData = "usually";
@@ -619,8 +619,8 @@ public partial class QuestionMethod_2 {
 	{
 		int a6 = Random.Range(45, 61);
 		int b6 = Random.Range(18, 21);
-		int c6 = Random.Range(5, 14);
 		int d6 = Random.Range(8, 13);
+		int c6 = Random.Range(d6, 14);
 		string str = "三年二班有"+a6+"人，其中"+b6+"人喜欢喝牛奶，"+c6+"人喜欢喝酸奶，"+d6+"人既喜欢喝牛奶又喜欢喝酸奶。两种奶都不爱喝的有(①)人。";
 		leftData = str;
 		rihgtData = "usually";
