@@ -42,9 +42,10 @@ public partial class QuestionMethod_2
         // The localized literal holds the section titles joined by "|". Index 0 to 6 here must
         // match the seven sections below.
         string[] topciTitleStr = LocaleManager.getLiteral("volumeText_0").Split('|');
-        // Each section gets topicNum / 6 problems, rounded down. For example, topicNum 30 gives 5
-        // per section, so section k covers indices 5k to 5k+4.
-        int num = topicNum / 6;
+        // Each section gets topicNum / 7 problems, rounded down, and the last section also takes
+        // the remainder. For example, topicNum 30 gives 4 per section, so section k covers indices
+        // 4k to 4k+3 and the last one covers 24 to 29.
+        int num = topicNum / 7;
         for (int i = 0; i < topicNum; i++)
         {
             // In the first section the title is written without a leading "|", because it opens
@@ -1204,8 +1205,8 @@ public partial class QuestionMethod_2
         switch (UnityEngine.Random.Range(1, 4))
         {
             case 1:
-                topicName = topciTitleStr[0];
                 Multiplication_II();
+                topicName = topciTitleStr[0];
                 break;
             case 2:
                 topicName = topciTitleStr[1];
