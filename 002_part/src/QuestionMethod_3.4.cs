@@ -365,9 +365,9 @@ public partial class QuestionMethod_3
         string problemRight;
         string[] choose = { "A、现在苹果比梨多13千克_", "B、现在苹果比梨多19千克_", "C、现在苹果和梨一样多_", "D、梨比苹果多13千克" };
         a = UnityEngine.Random.Range(1, 11);
-        // All three quantities share the same offset a, so the differences 45-32 = 13 and 58-45 =
-        // 13 stay fixed. The correct option is therefore constant and hard-coded below.
-        b = 32 + a;
+        // Only the two restocked amounts share the offset a, so the new gap 32 + 45 - 58 = 19
+        // stays fixed. The correct option is therefore constant and hard-coded below.
+        b = 32;
         c = 45 + a;
         d = 58 + a;
         leftData = "水果店原来苹果比梨多" + b + "千克，后来又进了" + c + "千克苹果和" +d+"只克梨，下列哪个答案是正确的？";
