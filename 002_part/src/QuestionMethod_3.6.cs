@@ -130,9 +130,9 @@ public partial class QuestionMethod_3
 
         this.topicName = "";
 
-        // The answer is always "B" (not enough). This holds only while the ranges above make num2
-        // + num3 larger than num1; widening a, a1 or a2 can make the fixed answer wrong.
-        this.resultData = "B";
+        // The answer is "A" (enough) when num2 + num3 does not exceed num1, and "B" (not enough)
+        // otherwise.
+        this.resultData = num2 + num3 <= num1 ? "A" : "B";
 
         string problem = "妈妈总共带了" + num1 + "元钱，裤子" + num2 + "元，衣服" + num3 + "元，请问妈妈买衣服和裤子的钱是否够？";
         this.problem = problem + "&" + rihgtData; //题干
@@ -321,14 +321,14 @@ public partial class QuestionMethod_3
 
 
     /// <summary>
-    /// When size is below 20, one question is drawn without repeats from a shuffled pool. Otherwise
+    /// When size is below 19, one question is drawn without repeats from a shuffled pool. Otherwise
     /// num picks a question directly, and any num of 18 or more is replaced by a random pick.
     /// </summary>
     private void ThreeDigitMinusThreeDigit(int num, int size)
     {
         Debug.Log(num);
 
-        if (size < 20)
+        if (size < 19)
         {
             // Index 1 equals startNum 1, so every call through this path clears and refills the
             // pool before drawing from it.
@@ -368,13 +368,13 @@ public partial class QuestionMethod_3
     }
 
     /// <summary>
-    /// Below 20 questions, the first size questions are drawn at random without repeats. From 20
+    /// Below 19 questions, the first size questions are drawn at random without repeats. From 19
     /// up, questions 0 to 17 are printed in order, and every later slot gets an empty entry so the
     /// list still has size separators.
     /// </summary>
     private void ThreeDigitMinusThreeDigitPrint(int size)
     {
-        if (size < 20)
+        if (size < 19)
         {
             ThreeDigitMinusThreeDigitWay(0, 18, size);
             return;
@@ -978,7 +978,7 @@ public partial class QuestionMethod_3
     {
         Debug.Log(num);
 
-        if (size < 20)
+        if (size < 19)
         {
             FoldRecognitionWay(num, 1, 18, 0);
             return;
@@ -1014,12 +1014,12 @@ public partial class QuestionMethod_3
     }
 
     /// <summary>
-    /// Below 20 questions, a random set with no repeats is printed. Otherwise indices 0 to 17 are
+    /// Below 19 questions, a random set with no repeats is printed. Otherwise indices 0 to 17 are
     /// printed in order and the remaining slots are left empty but still end with ";".
     /// </summary>
     private void FoldRecognitionPrint(int size)
     {
-        if (size < 20)
+        if (size < 19)
         {
             FoldRecognitionWay(0, 18, size);
             return;
