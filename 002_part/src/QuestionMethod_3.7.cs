@@ -163,7 +163,7 @@ public partial class QuestionMethod_3
 		int a = Random.Range(3,7);
 		int b = Random.Range(5,10);
 		int c = Random.Range(1,b);
-		int d = (a+1)*b-c;
+		int d = a*b-c;
 
 		string penSet = "原定跳舞的人数"+d+"人，原定唱歌的人数是"+b+"人，要使跳舞的人数是唱歌人数的"+a+"倍，唱歌的人数不变，那么需要再增加(①)个跳舞的人。";
 
@@ -456,9 +456,9 @@ public partial class QuestionMethod_3
 		}
 	 }
 	 	void TenHundredThousandOneDigitWay(int index ,int startNum, int lengh ,int  num ){
-			// The pool is refilled only when index equals startNum, which is when num is 1 here.
-			// Other calls draw from whatever the pool still holds.
-			if(index==startNum){
+			// The pool is refilled when index equals startNum, which is when num is 1 here, or when
+			// it runs empty. Other calls draw from whatever the pool still holds.
+			if(index==startNum||topicList.Count==0){
 				topicList.Clear();
 				TopicListInit(lengh);
 			}
@@ -487,10 +487,11 @@ public partial class QuestionMethod_3
 	 }
 	 		void TenHundredThousandOneDigitWay(int startNum, int num, int lengh ){
 			topicList.Clear();
-			 // The pool is reset on every call, so a single print never repeats a problem while
-			 // lengh is no more than num.
+			 // The pool is reset on every call, so a single print repeats no problem until it has
+			 // used all num of them; then the pool is filled again.
 			 TopicListInit(num);
 			 for(int i=0;i<lengh;i++){
+		    	if(topicList.Count==0) TopicListInit(num);
 		    	int a1 = Random.Range(0,topicList.Count);
 		     TenHundredThousandOneDigit(startNum+topicList[a1]);
 				 topics+=problem+";";
@@ -750,7 +751,7 @@ public partial class QuestionMethod_3
 		}
 	 }
 	 	void MultipleDigitsByOneDigitWay(int index ,int startNum, int lengh ,int  num ){
-			if(index==startNum){
+			if(index==startNum||topicList.Count==0){
 				topicList.Clear();
 				TopicListInit(lengh);
 			}
@@ -779,6 +780,7 @@ public partial class QuestionMethod_3
 			topicList.Clear();
 			 TopicListInit(num);
 			 for(int i=0;i<lengh;i++){
+		    	if(topicList.Count==0) TopicListInit(num);
 		    	int a1 = Random.Range(0,topicList.Count);
 		     MultipleDigitsByOneDigit(startNum+topicList[a1]);
 				 topics+=problem+";";
