@@ -245,9 +245,9 @@ partial class QuestionMethod_4 {
     void ParallelogramAndTrapezoid_11()
     {
         var top = Random.Range(11, 15);
-        var bottom = Random.Range(15, 19);
+        var bottom = Random.Range(16, 19);
         // The leg is drawn from top+1 up to bottom-1. The upper bound is exclusive, and since top
-        // is at most 14 and bottom at least 15, the range is never empty.
+        // is at most 14 and bottom at least 16, the range is never empty.
         var waist = Random.Range(top + 1, bottom);
         string qari = "一个等腰梯形，上底长"+top+"米，下底长"+bottom+"米，腰长"+ waist
             + "米，这个等腰梯形的周长是(     )米。";
