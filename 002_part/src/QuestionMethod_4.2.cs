@@ -262,9 +262,9 @@ public partial class QuestionMethod_4:MonoBehaviour{
 	/// </summary>
 	private void UnderstandTheNumberWithinABillionWay(int index,int startNum,int lengh,int num)
     {
-		// The pool is refilled only when the first position of a block arrives, so positions must
-		// be requested in order 1..size for the draws within a block to avoid repeats.
-		if(index==startNum)
+		// The pool is refilled when the first position of a block arrives or when it runs empty, so
+		// positions must be requested in order 1..size for the draws within a block to avoid repeats.
+		if(index==startNum || topicList.Count==0)
         {
 			topicList.Clear();
 			TopicListInit(lengh);
@@ -298,9 +298,13 @@ public partial class QuestionMethod_4:MonoBehaviour{
 		TopicListInit(num);
 		int temp;
 		string str;
-		// lengh must not be larger than num, since each pass removes one entry from the pool.
+		// Each pass removes one entry from the pool; an empty pool is filled again.
 		for (int i = 0; i < lengh; i++)
 		{
+			if (topicList.Count == 0)
+			{
+				TopicListInit(num);
+			}
 			temp = UnityEngine.Random.Range(0, topicList.Count);
 			UnderstandTheNumberWithinABillion(startNum + topicList[temp]);
 			str = problem;
@@ -871,7 +875,7 @@ public partial class QuestionMethod_4:MonoBehaviour{
 		int temp1;
 		int temp2;
 		temp=UnityEngine.Random.Range(3, 9);
-		temp2=UnityEngine.Random.Range(15, 22);
+		temp2=UnityEngine.Random.Range(15, NumMin(22, temp + 16));
 		// Every three adjacent digits share the sum temp2, so the digits repeat with period three:
 		// a, 6, b, a, 6, b, a with b = temp2 - a - 6. Example: a 5, sum 18 gives b 7 and 5675675.
 		temp1 = (temp2 - temp - 6);
@@ -1108,9 +1112,9 @@ public partial class QuestionMethod_4:MonoBehaviour{
 	/// </summary>
 	private void NumberGenerationAndDecimalCalculationWay(int index, int startNum, int lengh, int num)
 	{
-		// As in the block above, the pool is refilled only at the first position of a block, so
-		// positions must arrive in order.
-		if (index == startNum)
+		// As in the block above, the pool is refilled at the first position of a block or when it
+		// runs empty, so positions must arrive in order.
+		if (index == startNum || topicList.Count == 0)
 		{
 			topicList.Clear();
 			TopicListInit(lengh);
@@ -1141,6 +1145,10 @@ public partial class QuestionMethod_4:MonoBehaviour{
 		string str;
 		for (int i = 0; i < lengh; i++)
 		{
+			if (topicList.Count == 0)
+			{
+				TopicListInit(num);
+			}
 			temp = UnityEngine.Random.Range(0, topicList.Count);
 			NumberGenerationAndDecimalCalculation(startNum + topicList[temp]);
 			str = problem;
