@@ -431,14 +431,14 @@ public partial class QuestionMethod_4
     {
         int min = UnityEngine.Random.Range(10000002, 99999999);
         int num = UnityEngine.Random.Range(5, 10);
-        // The right side differs from min by num·109−1. The left side's leading digit must be
+        // The right side differs from min by num·100000000−1. The left side's leading digit must be
         // smaller than num, so the largest is num−1.
-        string str = "(①)" + min + "<" + (num * 109 + min - 1);
+        string str = "(①)" + min + "<" + (num * 100000000 + min - 1);
         this.leftData = "(\u00A0)里最大能填几?\n" + str;
         this.rihgtData = "usually";
         this.topicName = "";
         this.resultData = "" + (num - 1);
-        string str2 = "(     )" + min + " < " + (num * 109 + min - 1);
+        string str2 = "(     )" + min + " < " + (num * 100000000 + min - 1);
         this.problem = "()里最大能填几?\n" + str2 + "&" + this.rihgtData;
     }
 
@@ -524,9 +524,9 @@ public partial class QuestionMethod_4
         this.leftData = str;
         this.rihgtData = "usually";
         this.topicName = "";
-        // Rounding down to value 亿 with the largest digit means 4 is the maximum. The expected
-        // answer is 4, whatever the prompt asks.
-        this.resultData = "4";
+        // Rounding down to value 亿 allows digits 0 to 4. The prompt asks for the smallest, so the
+        // expected answer is 0.
+        this.resultData = "0";
         string str2 = "" + value + "(     )" + value2 + " ≈ " + value + "亿，()里最小填几。";
         this.problem = str2 + "&" + this.rihgtData;
     }
