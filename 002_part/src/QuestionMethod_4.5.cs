@@ -173,9 +173,9 @@ public partial class QuestionMethod_4
     }
     void ThreeDigitsByTwoDigitsWay(int index, int startNum, int lengh, int num)
     {
-        // The pool is refilled only when the first slot of a group is reached. Later slots keep
-        // drawing from what is left, so no topic repeats within a group until the next refill.
-        if (index == startNum)
+        // The pool is refilled when the first slot of a group is reached, or when it runs empty.
+        // Later slots keep drawing from what is left, so no topic repeats within a group until the next refill.
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
@@ -220,7 +220,8 @@ public partial class QuestionMethod_4
         }
     }
     /// <summary>
-    /// Draws lengh distinct topics from startNum .. startNum+num-1, without replacement.
+    /// Draws lengh topics from startNum .. startNum+num-1, without replacement until the pool runs
+    /// empty, after which the pool is refilled.
     /// </summary>
     void ThreeDigitsByTwoDigitsWay(int startNum, int num, int lengh)
     {
@@ -228,6 +229,10 @@ public partial class QuestionMethod_4
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int n = Random.Range(0, topicList.Count);
             ThreeDigitsByTwoDigits(startNum + topicList[n]);
             topics = topics + problem + ";";
@@ -720,6 +725,10 @@ public partial class QuestionMethod_4
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int n = Random.Range(0, topicList.Count);
             QuantitativeRelationship(startNum + topicList[n]);
             topics = topics + problem + ";";
