@@ -8,8 +8,8 @@ partial class QuestionMethod_4 {
         // Band ends split 28 screen questions 6/6/8/8 in proportion to size, e.g. size=14 gives 3,
         // 6 and 10, so num 1-3 is band one, 4-6 band two, 7-10 band three and the rest band four.
         int TrailsStart2 = 6 * size / 28;
-        int TrailsStart3 = TrailsStart2 + 6 * size / 28;
-        int TrailsStart4 = TrailsStart3 + 8 * size / 28;
+        int TrailsStart3 = 12 * size / 28;
+        int TrailsStart4 = 20 * size / 28;
         if(size < 28)
         {
             if (num <= TrailsStart2)
@@ -104,8 +104,8 @@ partial class QuestionMethod_4 {
     }
 
     /// <summary>
-    /// Prints lengh distinct cases from startNum..startNum+num-1, drawn without repeat from a pool
-    /// refilled once per band.
+    /// Prints lengh cases from startNum..startNum+num-1, drawn without repeat from a pool that is
+    /// refilled at the start of each band and again whenever it runs out.
     /// </summary>
     void ThreeDigitsByTwoDigits_DYWay(int startNum, int num, int lengh)
     {
@@ -113,6 +113,10 @@ partial class QuestionMethod_4 {
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int ran = Random.Range(0, topicList.Count);
             ThreeDigitsByTwoDigits_DY(startNum + topicList[ran]);
             topics = topics + problem + ";";
