@@ -567,7 +567,7 @@ public partial class QuestionMethod_4
             }
             else
             {
-                result = (i + num) * 2 / 3 + 2;
+                result = (i + num) * 2 / 3 + 1;
             }
             problem_title0 = result + "_";
             usually += problem_title0;
@@ -662,7 +662,7 @@ public partial class QuestionMethod_4
             }
             else
             {
-                result = (i + num) / 2 * 6 + 6;
+                result = (i + num) / 2 * 6 + 3;
             }
             problem_title0 = result + "_";
             usually += problem_title0;
