@@ -431,7 +431,7 @@ public class TitleChoose : MonoBehaviour
             for (int num = 0; num < toggleNum.Length; num++)
             {
 
-                if (Utils.topicTitleIndex.Equals(7) || Utils.topicTitleIndex.Equals(12) || Utils.topicTitleIndex.Equals(22) || Utils.topicTitleIndex.Equals(64))
+                if (Utils.topicTitleIndex.Equals(7) || Utils.topicTitleIndex.Equals(12) || Utils.topicTitleIndex.Equals(22) || Utils.topicTitleIndex.Equals(51) || Utils.topicTitleIndex.Equals(64))
                 {
                     toggleNum[num].GetComponentInChildren<Text>().text = danYuanNum_oc[num] + "";
                 }
