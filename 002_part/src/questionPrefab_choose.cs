@@ -189,7 +189,7 @@ public class questionPrefab_choose : MonoBehaviour
         string[] answer;
         string temp = "";
         // A "_" at index 0 or no "_" at all shows the key as-is. Otherwise part i is prefixed with
-        // character i of the chosen button's name.
+        // character i of the chosen button's name, if a button was chosen.
         if(answerKey.IndexOf("_") > 0)
         {
             answer = answerKey.Split('_');
@@ -198,7 +198,7 @@ public class questionPrefab_choose : MonoBehaviour
             {
                 // Example: chosen name "AB" with key "x_y" gives "Ax\nBy\n". The key must not have
                 // more parts than the name has characters, or indexing throws.
-                temp += resultData[i].ToString() + answer[i] + '\n';
+                temp += (resultData.Length == 0 ? "" : resultData[i].ToString()) + answer[i] + '\n';
             }
             KeyObj.GetComponent<Text>().text = temp;
         }
