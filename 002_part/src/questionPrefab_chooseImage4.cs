@@ -145,9 +145,9 @@ public class questionPrefab_chooseImage4 : MonoBehaviour
 
 			string text = "";
 			for(int i = 0;i < t.Length;i ++){
-				// resultData[i] is a single character of the clicked button's name, so the name
-				// needs at least as many characters as t has parts.
-				text += resultData [i] + t [i]+"\n";
+				// resultData[i] is a single character of the clicked button's name; parts beyond
+				// the name's length get no character in front.
+				text += (i < resultData.Length ? resultData [i].ToString () : "") + t [i]+"\n";
 			}
 			KeyObj.GetComponent<Text> ().text = text;
 		}else{
