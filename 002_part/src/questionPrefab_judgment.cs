@@ -110,7 +110,7 @@ public class questionPrefab_judgment : MonoBehaviour
 			string text = "";
 			for(int i = 0;i < t.Length;i ++){
 				// resultData[i] is one character of the clicked button's name.
-				text += resultData [i]+ t [i]+"\n";
+				text += (i < resultData.Length ? resultData [i].ToString () : "")+ t [i]+"\n";
 			}
 			KeyObj.GetComponent<Text> ().text = text;
 		}else{
