@@ -246,6 +246,10 @@ public class NumCompute : MonoBehaviour
     //  下方均为游戏内各种按键的事件
     public void SkipQuestion()
     {
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
         // A skipped question is stored with an empty "(   )" slot in place of an answer and always
         // counts as wrong, in both the record list and the error list.
