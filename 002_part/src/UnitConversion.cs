@@ -164,6 +164,10 @@ public class UnitConversion : MonoBehaviour
 
     public void SkipQuestion()
     {
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
         // A skipped question is stored with a blank symbol and counted as wrong in both the record
         // list and the error list.
