@@ -422,6 +422,10 @@ public class Compute_3 : MonoBehaviour
     //跳过不计算
     public void SkipQuestion()
     {
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
         // Records are '|'-separated as question|answer|right side|expected|flag. A skip leaves the
         // answer field empty ("||") so the field positions stay the same.
