@@ -259,6 +259,10 @@ public class Compute_4 : MonoBehaviour
     /// </summary>
     public void SkipQuestion()
     {
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
         // A skipped exercise keeps the same four '|' fields with an empty answer, and it counts as
         // a mistake.
