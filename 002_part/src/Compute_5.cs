@@ -251,6 +251,10 @@ public class Compute_5 : MonoBehaviour
 	
 	public void SkipQuestion()
 	{
+		if(!isConfirmBtn)
+		{
+			return;
+		}
 		isNextQuestion = true;
 		topicList.Add(leftQues + "||" + rightQues + "|" + resultData);
 		Debug.Log(leftQues + "||" + rightQues + "|" + resultData);
