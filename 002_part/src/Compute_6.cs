@@ -381,6 +381,9 @@ public class Compute_6 : MonoBehaviour {
      * 跳过当前题目按钮
      * */
     public void SkipQuestion() {        
+        if(!isConfirmBtn) {
+            return;
+        }
         InvokeSkip();
     }
 
