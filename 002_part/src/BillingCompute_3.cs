@@ -457,6 +457,10 @@ public class BillingCompute_3 : MonoBehaviour
 
     public void SkipQuestion()
     {
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
         // A skipped question is stored with an empty answer field between the double bars, and it
         // counts as wrong.
