@@ -695,6 +695,10 @@ public class BillingCompute_4 : MonoBehaviour
     // 跳过题目
     public void SkipQuestion()
     {
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
         // A skipped entry keeps the four '|' fields with an empty answer slot, matching the
         // answered format "question|answer|type|result".
