@@ -109,6 +109,25 @@ public class Drills12Tests
         Assert.Empty(Host.Errors);
     }
 
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    public void ASkipWhileTheMarkShowsIsIgnored(int grade)
+    {
+        Game.Start(grade: grade);
+        Game.Click("startBtn");
+        Game.Click("key1");
+        Host.Click("confirmBtn");
+        Host.Click("skipBtn");
+        while (GameObject.Find("computePanel") != null)
+        {
+            Game.Click("skipBtn");
+        }
+        Assert.Equal(10, Utils.topicList.Count);
+        Assert.Equal(10, Utils.boolList.Count);
+        Assert.Empty(Host.Errors);
+    }
+
     [Fact]
     public void TheSummaryShowsTheRunAndItsButtonsWork()
     {
