@@ -235,9 +235,10 @@ public partial class QuestionMethod_2
         string[] topciTitleStr2 = LocaleManager.getLiteral("volumeText_1").Split('|');
         string[] topciTitleStr3 = LocaleManager.getLiteral("volumeText_2").Split('|');
 
-        // Ten sections, each topicNum / 10 problems long. For example, 120 gives 12 per section,
-        // and the multiplication sections start at indices 84, 96 and 108.
-        int num = topicNum / 10;
+        // Eleven sections, each topicNum / 11 problems long, and the last also takes the remainder.
+        // For example, 120 gives 10 per section, and the multiplication sections start at indices
+        // 70, 80, 90 and 100.
+        int num = topicNum / 11;
         for (int i = 0; i < topicNum; i++)
         {
             if (i < num)
@@ -430,9 +431,10 @@ public partial class QuestionMethod_2
     {
         string[] topciTitleStr = LocaleManager.getLiteral("volumeText_6").Split('|');
 
-        // Seven sections of topicNum / 7. Titles for the two division sections and the remainder
-        // section come from their own literals, not from the volumeText_6 array.
-        int num = topicNum / 7;
+        // Eight sections of topicNum / 8, and the last one also takes what is left over. Titles for
+        // the two division sections and the remainder section come from their own literals, not
+        // from the volumeText_6 array.
+        int num = topicNum / 8;
         for (int i = 0; i < topicNum; i++)
         {
             if (i < num)
