@@ -351,10 +351,10 @@ public partial class QuestionMethod_3
         string[] bigNameData1 = LocaleManager.getLiteral("volumeText_1").Split('|');
         string[] bigNameData2 = LocaleManager.getLiteral("volumeText_2").Split('|');
         string[] bigNameData3 = LocaleManager.getLiteral("volumeText_3").Split('|');
-        // Twelve blocks of nn = topicNum / 12 draw on three heading lists. Everything from nn * 12
-        // onward, which is topicNum % 12 questions, lands in a thirteenth MultiplyOneDigit_3
-        // block. For example, 30 gives nn = 2: twelve blocks of 2, then 6 in the last.
-        int nn = topicNum / 12;
+        // Thirteen blocks of nn = topicNum / 13 draw on three heading lists. Everything from nn * 12
+        // onward lands in the thirteenth, MultiplyOneDigit_3 block. For example, 30 gives nn = 2:
+        // twelve blocks of 2, then 6 in the last.
+        int nn = topicNum / 13;
         for (int i = 0; i < topicNum; i++)
         {
             if (i < nn)//第一种
@@ -451,8 +451,6 @@ public partial class QuestionMethod_3
             else//第13种
             {
                 MultiplyOneDigit_3();
-                // This heading appears only if topicNum is not a multiple of 12, because otherwise
-                // no index reaches nn * 12.
                 if (i == nn * 12)
                 {
                     topics += "|" + bigNameData2[3] + ";" + problem + ";";
