@@ -160,14 +160,14 @@ public partial class QuestionMethod_3
 			RectanglesAndSquaresWay(0,23,size);
 		}
 		/// <summary>
-		/// lengh must not exceed num, because each pass removes one entry from a pool of num
-		/// entries.
+		/// Each pass removes one entry from a pool of num entries; an empty pool is filled again.
 		/// </summary>
 		void RectanglesAndSquaresWay(int startNum,int num,int lengh)
 		{	topicList.Clear();
 			TopicListInit(num);
 		for(int i=0;i<lengh;i++)
 		{  
+			if(topicList.Count==0) TopicListInit(num);
 			int j=UnityEngine.Random.Range(0,topicList.Count);
 			RectanglesAndSquares(startNum+topicList[j]);
 			// Problems are joined with ';'. Each problem is its blank-filled text, then '&', then
@@ -593,7 +593,7 @@ public partial class QuestionMethod_3
 		}
 		//  分数#4
 		void Score_4(){
-			int num1 = UnityEngine.Random.Range(3,10);
+			int num1 = UnityEngine.Random.Range(4,10);
 			int num2 = UnityEngine.Random.Range(1, 10);
 			// The total is num1*num2, so one num1-th of it is the whole number num2.
 			string s = "妈妈去超市买了"+num1*num2+"块糖，其中_1\n—\n"+num1+"_是花生糖，_3\n—\n"+num1+"_是芝麻糖，那么花生糖有(①)块，芝麻糖有(②)块。";
