@@ -114,7 +114,7 @@ public partial class QuestionMethod_3 : MonoBehaviour {
 	}
 	//四年级的信封问题
 	private void MathWideAngleSetPrint(int size){
-		if (size < 10) {
+		if (size < 9) {
 			// Draws size distinct types from an eight-entry pool, so size must not exceed 8 or
 			// Random.Range(0,0) would index an empty list.
 			MathWideAngleSetWay (0, 8, size);
@@ -265,8 +265,8 @@ public partial class QuestionMethod_3 : MonoBehaviour {
 
 		int num = UnityEngine.Random.Range(45, 61);
 		int num_1 = UnityEngine.Random.Range(18, 21);
-		int num_2 = UnityEngine.Random.Range(5, 14);
 		int num_3 = UnityEngine.Random.Range(8, 13);
+		int num_2 = UnityEngine.Random.Range(num_3, 14);
         leftData = "三年二班有" + num + "人，其中" + num_1 + "人喜欢喝牛奶，" + num_2 + "人喜欢喝酸奶，" + num_3 + "人既喜欢喝牛奶又喜欢喝酸奶。两种奶都不爱喝的有(①)人。";
         rihgtData = "usually";
         topicName = "";
