@@ -65,6 +65,9 @@ public class PrintTests
         Game.Start(grade: 3);
         string[] headings = new[] { 5, 6, 7 }.SelectMany(u => LocaleManager.getLiteral("volumeText_" + u).Split('|').Where(t => t != "单元练习")).ToArray();
         Assert.Equal(headings, new QuestionMethod_3().CerateTopicInfo(80, 40).Split('|').Select(s => s.Split(';')[0]));
+        // and its first final exam (index 40) at 60 questions: thirteen sections, the last one too
+        Utils.myCalTye = MyCalculationType.Calculation;
+        Assert.Equal(13, new QuestionMethod_3().CerateTopicInfo(40, 60).Split('|').Length);
     }
 
     [Fact]
