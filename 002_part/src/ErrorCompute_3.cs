@@ -887,8 +887,8 @@ public class ErrorCompute_3 : MonoBehaviour
     }
 
     /// <summary>
-    /// A skip adds no summary line and changes no count. textIndex does not move, so on a non-empty
-    /// group the same record is shown again, while remainNum still moves on.
+    /// A skip adds no summary line and changes no count. The record stays in the list, textIndex
+    /// moves past it and remainNum moves on.
     /// </summary>
     public void SkipQuestion()
     {
@@ -897,6 +897,7 @@ public class ErrorCompute_3 : MonoBehaviour
             return;
         }
         isNextQuestion = true;
+        textIndex++;
         NextWrongQuestion();
     }
 
