@@ -1023,6 +1023,10 @@ public class ErrorCompute_4 : MonoBehaviour
     {
         // Skipping moves on without a mark, so no record is removed and the question still counts
         // toward remainNum.
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
 
         textIndex++;
