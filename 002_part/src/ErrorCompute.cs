@@ -340,6 +340,10 @@ public class ErrorCompute : MonoBehaviour
     {
         // Skipping records no answer and counts as neither right nor wrong, but it still uses up a
         // question number.
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;//下一题
         textIndex++;//小数据集的下标加1
         AdvanceRecordIndex();
