@@ -189,6 +189,31 @@ public class WrongBookTests
         Assert.Empty(Host.Errors);
     }
 
+    [Theory]
+    [InlineData(2, "46 + 41 =|(   )||87|0", "52 - 6 =|(   )||46|0", "70 + 1 =|7||71|0")]
+    [InlineData(3, "27 + 7 =|1||34|0", "33 - 6 =|1||27|0", "21 - 2 =|1||19|0")]
+    [InlineData(4, "160 × 240 = |||38400", "25 × 40 = |||1000", "12 × 30 = |||360")]
+    [InlineData(5, "0.8 × 0.71 = |||0.568", "1.4 × 0.6 = |||0.84", "2.6 × 0.7 = |||1.82")]
+    public void ASkipMovesOnToTheNextRecordAndIsIgnoredWhileAnAnswerIsMarked(int grade, string first, string skipped, string last)
+    {
+        // the answer is the field before the flag in grades 2 and 3, the last one in grades 4 and 5
+        string Key(string record) => record.Split('|').Reverse().ElementAt(grade < 4 ? 1 : 0);
+        string folder = Seed(grade, false, Topic(0, first), Topic(1, skipped, last));
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        Key(first).ToList().ForEach(c => Game.Click(c == '.' ? "dotBtn" : "key" + c));
+        // a skip while the mark shows (0.5 s) does nothing; the first topic is left empty
+        Host.Click("confirmBtn");
+        Host.Click("skipBtn");
+        Host.Run(1);
+        Game.Click("skipBtn");
+        Answer(Key(last));
+        Assert.Equal("2", Game.Text("rightNum"));
+        Assert.Equal(new[] { skipped }, Saved(folder, grade).Single().errorRecordList);
+        Assert.All(Host.Errors, e => Assert.Contains("ErrorCompute_3.NextQuestion", e));
+    }
+
     [Fact]
     public void PrintHandsTheChosenTopicsQuestionsToThePrinter()
     {
