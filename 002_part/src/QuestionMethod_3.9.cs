@@ -86,9 +86,9 @@ public partial class QuestionMethod_3 : MonoBehaviour {
 	private void MathWideAngleSet(int num,int size)
     {
         Debug.Log(num);
-		// Below 10 one type is drawn from a fresh pool of eight when num equals 1. From 10 upward
+		// Below 9 one type is drawn from a fresh pool of eight when num equals 1. From 9 upward
 		// num picks the type directly, and any num of 8 or more gets a random type instead.
-		if(size < 10){
+		if(size < 9){
 			MathWideAngleSetWay (num, 1, 8, 0);
 		}else{
 			if (num < 8)MathWideAngleSet (num);
