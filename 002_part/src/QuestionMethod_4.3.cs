@@ -972,7 +972,7 @@ public partial class QuestionMethod_4
     }
     void UnderstandingOfHectaresAndSquareKilometersWay(int index, int startNum, int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || this.topicList.Count == 0)
         {
             this.topicList.Clear();
             this.TopicListInit(lengh);
@@ -983,8 +983,8 @@ public partial class QuestionMethod_4
     }
     void UnderstandingOfHectaresAndSquareKilometersPrint(int size)
     {
-        // For example size 26 gives 15, 8 and 3 problems. Each group length must stay within its
-        // group size, or the draw loop runs out of indices.
+        // For example size 26 gives 15, 8 and 3 problems. A group longer than its pool draws
+        // from a refilled pool once the pool runs out.
         int size2 = 15 * size / 26;
         int size3 = 8 * size / 26;
         int size4 = size - size2 - size3;
@@ -999,6 +999,10 @@ public partial class QuestionMethod_4
         int num2;
         for (int i = 0; i < lengh; i++)
         {
+            if (this.topicList.Count == 0)
+            {
+                this.TopicListInit(num);
+            }
             num2 = UnityEngine.Random.Range(0, this.topicList.Count);
             this.UnderstandingOfHectaresAndSquareKilometers(startNum + this.topicList[num2]);
             this.topics = this.topics + this.problem + ";";
