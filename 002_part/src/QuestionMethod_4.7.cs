@@ -313,9 +313,9 @@ public partial class QuestionMethod_4
     /// <param name="num">偏移量</param>
     private void QuotientChangesWay(int index, int startNum, int lengh, int num)
     {
-        // The pool is refilled only when the first index of a group arrives, so callers must
-        // request the indices of a group in ascending order starting at startNum.
-        if (index == startNum)
+        // The pool is refilled when the first index of a group arrives or when it runs empty, so
+        // callers must request the indices of a group in ascending order starting at startNum.
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
@@ -358,8 +358,8 @@ public partial class QuestionMethod_4
     }
 
     /// <summary>
-    /// This draws lengh entries without replacement from a pool of num. lengh must not exceed num,
-    /// or the draw indexes an empty list.
+    /// This draws lengh entries without replacement from a pool of num, which is refilled when
+    /// it runs empty.
     /// </summary>
     private void QuotientChangesWay(int startNum, int num, int lengh)
     {
@@ -367,6 +367,10 @@ public partial class QuestionMethod_4
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int randomNum1 = Random.Range(0, topicList.Count);
             QuotientChanges(startNum + topicList[randomNum1]);
             topics += problem + ";";
@@ -698,7 +702,7 @@ public partial class QuestionMethod_4
 
     private void QCDYWay(int index, int startNum, int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
@@ -741,6 +745,10 @@ public partial class QuestionMethod_4
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int randomNum1 = Random.Range(0, topicList.Count);
             QCDY(startNum + topicList[randomNum1]);
             topics += problem + ";";
@@ -851,7 +859,7 @@ public partial class QuestionMethod_4
     {
         // item2 takes the rest so both counts sum to size.
         int item1 = 3 * size / 7, item2 = size - item1;
-        if (size < 10)
+        if (size < 8)
         {
             BarChartWay(0, 3, item1);
             BarChartWay(3, 4, item2);
