@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
@@ -84,6 +85,18 @@ public class GeneratorTests
             Assert.Equal(int.Parse(counts[1].Value) + int.Parse(counts[2].Value) + int.Parse(counts[3].Value) - int.Parse(counts[0].Value) + "", third.resultData);
             Assert.DoesNotContain("-", third.resultData);
         }
+        // grade 3 能力提升: the apples' lead after restocking is option B's 19, and the dancers to add make a times the singers
+        string apples = "";
+        for (int n = 1; n <= 25; n++)
+        {
+            third.CallTheCorrespondingMethod_Billing(10, n, 25);
+            apples = third.leftData.StartsWith("水果店") ? third.leftData + third.resultData : apples;
+        }
+        MatchCollection kg = Regex.Matches(apples, "\\d+"); // lead, apples in, pears in
+        Assert.True(int.Parse(kg[0].Value) + int.Parse(kg[1].Value) - int.Parse(kg[2].Value) == 19 && apples.EndsWith("B"), apples);
+        third.CallTheCorrespondingMethod_Billing(40, 6, 20);
+        MatchCollection people = Regex.Matches(third.leftData, "\\d+"); // dancers, singers, times
+        Assert.Equal(int.Parse(people[2].Value) * int.Parse(people[1].Value) - int.Parse(people[0].Value) + "", third.resultData);
         // grade 4: 平方千米 is spelled right in 单位换算 and in 能力提升, and 能力提升 shows no 3.6E+07
         Utils.myCalTye = MyCalculationType.Conversion;
         QuestionMethod_4 fourth = new QuestionMethod_4();
@@ -94,6 +107,28 @@ public class GeneratorTests
             fourth.CallTheCorrespondingMethod_Billing(10, (n - 1) % 26 + 1, 26);
             Assert.DoesNotContain("平米千米", fourth.leftData);
             Assert.DoesNotContain("E+", fourth.leftData);
+        }
+        // grade 4 能力提升: the 亿 items' key is the largest or smallest digit that fits; eggs (3 sides a minute) and cakes (2 sides per 3 minutes) take the fewest minutes
+        string digits = "";
+        for (int n = 13; n <= 26; n++)
+        {
+            fourth.CallTheCorrespondingMethod_Billing(1, n, 26);
+            Match less = Regex.Match(fourth.leftData, "\\(①\\)(\\d+)<(\\d+)$"), round = Regex.Match(fourth.leftData, "^(\\d+)\\(①\\)(\\d+)≈(\\d+)亿");
+            if (less.Success)
+            {
+                digits += Enumerable.Range(0, 10).Last(d => d * 100000000L + long.Parse(less.Groups[1].Value) < long.Parse(less.Groups[2].Value)) + "=" + fourth.resultData + " ";
+            }
+            if (round.Success)
+            {
+                digits += Enumerable.Range(0, 10).First(d => (long.Parse(round.Groups[1].Value + d + round.Groups[2].Value) + 50000000) / 100000000 + "" == round.Groups[3].Value) + "=" + fourth.resultData + " ";
+            }
+        }
+        Assert.Matches("^((\\d)=\\2 ){4}$", digits);
+        foreach (int puzzle in new[] { 3, 5 })
+        {
+            fourth.CallTheCorrespondingMethod_Billing(70, puzzle, 14);
+            int[] counts = Regex.Matches(fourth.leftData, "\\)(煎|如果烙)(\\d+)").Cast<Match>().Select(m => int.Parse(m.Groups[2].Value)).ToArray();
+            Assert.Equal(string.Join("_", counts.Select(c => puzzle == 3 ? (2 * c + 2) / 3 : 3 * c)), fourth.resultData);
         }
         // grade 5 笔算: 简便运算（二） keys are the exact sum; 近似数 keys round the exact product or quotient half up
         Utils.myCalTye = MyCalculationType.Written;
