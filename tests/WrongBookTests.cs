@@ -156,6 +156,28 @@ public class WrongBookTests
         Assert.Empty(Host.Errors);
     }
 
+    [Fact]
+    public void AnAbilityRedoOfNineteenIsPractisedAgainAndPrintedAtThatCount()
+    {
+        // 三位数减三位数 has 18 types; after a redo of 19, 再练一次 and the print button take 19 too
+        Seed(3, true, Topic(31, Enumerable.Repeat("1时=(①)分。||usually|60", 19).ToArray()));
+        Game.Click("titlePrefabs_3/open");
+        Game.Click("chooseTopicBtn");
+        Game.Click("31/chooseBtn");
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        for (int i = 0; i < 39; i++)
+        {
+            Game.Click(i == 19 ? "againBtn" : "skipBtn");
+        }
+        Assert.Equal("19", Game.Text("totalNumber"));
+        Game.Click("closeOverBtn");
+        Game.Click("printBtn");
+        Assert.Equal(19, Host.AndroidCalls.Single(c => c.StartsWith("printTitle(")).Count(c => c == ';'));
+        Assert.Empty(Host.Errors);
+    }
+
     [Theory]
     [InlineData(3)]
     [InlineData(4)]
