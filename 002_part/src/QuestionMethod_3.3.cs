@@ -210,8 +210,8 @@ public partial class QuestionMethod_3
     private void UnderstandingOfHoursMinutesAndSeconds(int num, int size)
     {
         Debug.Log(num);
-        // num is passed as index and compared with startNum 1, so only question number 1 resets
-        // the pool of 28 question types.
+        // num is passed as index and compared with startNum 1, so question number 1 resets the
+        // pool of 28 question types; an emptied pool is reset too.
         UnderstandingOfHoursMinutesAndSecondsWay(num, 1, 28,0);
     }
     /// <summary>
@@ -223,14 +223,12 @@ public partial class QuestionMethod_3
     /// <param name="num">获取题目数量开始下标</param>
     private void UnderstandingOfHoursMinutesAndSecondsWay(int index, int startNum, int lengh, int num)
     {
-        // The pool is rebuilt only on the first question of a set. Later calls keep drawing from
-        // what remains, so no type repeats within a set.
-        if (index == startNum) {
+        // The pool is rebuilt on the first question of a set, or when it runs empty. Later calls
+        // keep drawing from what remains, so no type repeats until the pool is rebuilt.
+        if (index == startNum || topicList.Count == 0) {
             topicList.Clear();
             TopicListInit(lengh);
         }
-        // If more than lengh questions are requested between resets, the pool is empty. Range(0,
-        // 0) then returns 0, and indexing the empty list throws.
         int range = UnityEngine.Random.Range(0, topicList.Count);
         // num is added as an offset to the drawn entry before dispatching.
         UnderstandingOfHoursMinutesAndSeconds(num + topicList[range]);
@@ -261,10 +259,13 @@ public partial class QuestionMethod_3
         topicList.Clear();
         TopicListInit(num);
         int range;
-        // lengh must not exceed num. Each pass removes one entry, and an empty pool makes the
-        // index fail.
+        // Each pass removes one entry, and an empty pool is filled again.
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             range = UnityEngine.Random.Range(0, topicList.Count);
             UnderstandingOfHoursMinutesAndSeconds(startNum + topicList[range]);
             // Printed questions are collected into topics, each followed by ";". The question text
@@ -936,9 +937,9 @@ public partial class QuestionMethod_3
     /// <param name="num">获取题目数量开始下标</param>
     private void AdditionAndSubtractionWithinTenThousandOneWay(int index, int startNum, int lengh, int num)
     {
-        // The pool is reset only when index equals startNum. Later calls keep drawing from the
-        // remaining entries.
-        if (index == startNum)
+        // The pool is reset when index equals startNum, or when it runs empty. Later calls keep
+        // drawing from the remaining entries.
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
@@ -966,11 +967,15 @@ public partial class QuestionMethod_3
     private void AdditionAndSubtractionWithinTenThousandOneWay(int startNum, int num, int lengh)
     {
         topicList.Clear();
-        // lengh must not exceed num, or a draw from the emptied pool fails.
+        // An emptied pool is filled again before the next draw.
         TopicListInit(num);
         int range;
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             range = UnityEngine.Random.Range(0, topicList.Count);
             AdditionAndSubtractionWithinTenThousandOne(startNum + topicList[range]);
             // Each printed question is followed by ";" in topics.
