@@ -433,15 +433,14 @@ public partial class QuestionMethod_3
 
     void HundredDozensPlusWay(int index, int startNum, int lengh, int num)
     {
-        // The pool is refilled only when index equals startNum. Other calls draw from whatever is
-        // left, so each type comes out at most once per refill.
-        if (index == startNum)
+        // The pool is refilled when index equals startNum or when it runs empty. Other calls draw
+        // from whatever is left, so each type comes out at most once per refill.
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();//生成式之前进行清除数据
             TopicListInit(lengh);
         }
-        // Random.Range with int bounds excludes the maximum, so this picks a valid index. It
-        // throws if the pool is already empty, which happens after 20 draws without a refill.
+        // Random.Range with int bounds excludes the maximum, so this picks a valid index.
         int num01 = UnityEngine.Random.Range(0, 0 + topicList.Count);//抽一组
         HundredDozensPlus(num + topicList[num01]);
         // Removing the drawn entry prevents the same problem type from repeating within one pool.
@@ -449,8 +448,8 @@ public partial class QuestionMethod_3
     }
 
     /// <summary>
-    /// This builds size problems from a 20-type pool starting at offset 0. size must not exceed 20,
-    /// or a draw hits an empty list.
+    /// This builds size problems from a 20-type pool starting at offset 0, which is refilled when
+    /// it runs empty.
     /// </summary>
     void HundredDozensPlusPrint(int size)
     {
@@ -459,8 +458,8 @@ public partial class QuestionMethod_3
 
     /// <summary>
     /// The argument order here differs from the four-argument overload: (startNum, pool length,
-    /// count). The pool is cleared and refilled on every call, so each set contains no repeated
-    /// types.
+    /// count). The pool is cleared and refilled on every call, so a set repeats no type until it
+    /// has used all of them.
     /// </summary>
     void HundredDozensPlusWay(int startNum, int num, int lengh)
     {
@@ -469,6 +468,10 @@ public partial class QuestionMethod_3
         int num01;
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             num01 = UnityEngine.Random.Range(0, 0 + topicList.Count);//抽一组
             HundredDozensPlus(startNum + topicList[num01]);
             // Problems are appended to topics without clearing it first, so the caller owns
