@@ -67,24 +67,22 @@ public partial class QuestionMethod_3
     }
     void MeasurementWay(int index, int startNum, int lengh,int num)
     {
-        // The draw pool is refilled only when index equals startNum. Measurement(num, size) passes
-        // startNum 1, so the pool resets on the call with num 1. Each entry is then removed after
-        // use, so questions don't repeat until the next reset.
-        if (index == startNum)
+        // The draw pool is refilled when index equals startNum or when it runs empty.
+        // Measurement(num, size) passes startNum 1, so the pool resets on the call with num 1. Each
+        // entry is then removed after use, so questions don't repeat until the next reset.
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
         }
-        // Once the pool is empty, Random.Range(0, 0) returns 0, and indexing the empty list would
-        // throw. Callers must reset before drawing more than the pool length.
         int indexs = Random.Range(0, topicList.Count);
         Measurement(num+topicList[indexs]);
         topicList.RemoveAt(indexs);
     }
     void MeasurementPrint(int size)
     {
-        // The pool holds 32 entries and the offset is 0, so size must not exceed 32. Every draw
-        // removes one entry.
+        // The pool holds 32 entries and the offset is 0. Every draw removes one entry, and an
+        // emptied pool is filled again.
         MeasurementWay(0, 32, size);  //这里的32无所谓 反正私有 数量：20+8+4
     }
     void MeasurementWay(int startNum, int num, int lengh)
@@ -94,6 +92,10 @@ public partial class QuestionMethod_3
         int index;
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             index = Random.Range(0, topicList.Count);
             Measurement(startNum + topicList[index]);
             // Each generated problem is appended with a trailing ";". topics is only ever added to
@@ -748,12 +750,13 @@ public partial class QuestionMethod_3
      */
     void ThreeDigitPlusThreeDigit(int num, int size)
     {
-        // The pool size 20 matches the switch cases 0..19, and the pool resets when num is 1.
+        // The pool size 20 matches the switch cases 0..19, and the pool resets when num is 1 or
+        // when it runs empty.
         ThreeDigitPlusThreeDigitWay(num, 1, 20, 0);
     }
     void ThreeDigitPlusThreeDigitWay(int index, int startNum, int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
@@ -764,7 +767,7 @@ public partial class QuestionMethod_3
     }
     void ThreeDigitPlusThreeDigitPrint(int size)
     {
-        // Offset 0 and a pool of 20, so size must not exceed 20.
+        // Offset 0 and a pool of 20, refilled when it runs empty.
         ThreeDigitPlusThreeDigitWay(0, 20, size);
     }
     void ThreeDigitPlusThreeDigitWay(int startNum, int num, int lengh)
@@ -774,6 +777,10 @@ public partial class QuestionMethod_3
         int index;
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             index = Random.Range(0, topicList.Count);
             ThreeDigitPlusThreeDigit(startNum + topicList[index]);
             topics = topics + problem + ";";
