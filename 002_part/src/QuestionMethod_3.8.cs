@@ -142,9 +142,9 @@ public partial class QuestionMethod_3
 		}
 		void RectanglesAndSquaresWay(int index,int startNum,int lengh,int num)
 		{
-			// The pool is rebuilt only when index equals startNum. Later calls keep drawing from
-			// what is left in the list.
-			if(index==startNum)
+			// The pool is rebuilt when index equals startNum or when it runs empty. Later calls
+			// keep drawing from what is left in the list.
+			if(index==startNum||topicList.Count==0)
 			{
 				topicList.Clear();
 				TopicListInit(lengh);
