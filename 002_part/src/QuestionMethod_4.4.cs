@@ -358,20 +358,19 @@ public partial class QuestionMethod_4
     }
 
     /// <summary>
-    /// Draws one exercise without repetition. The pool is rebuilt only when `index` equals
-    /// `startNum`, so calls must arrive in order, starting from the first position of each pool.
-    /// Otherwise entries from an earlier batch remain in `topicList`.
+    /// Draws one exercise without repetition. The pool is rebuilt when `index` equals `startNum`
+    /// or when it runs empty, so calls must arrive in order, starting from the first position of
+    /// each pool. Otherwise entries from an earlier batch remain in `topicList`.
     /// </summary>
     private void AngleMeasurementAndClassificationWay(int index, int startNum, int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
         }
 
-        // Each entry drawn is removed, so no case repeats within a pool. More draws than the pool
-        // holds would index an empty list.
+        // Each entry drawn is removed, so no case repeats within a pool until it is rebuilt.
         int index1 = Random.Range(0, topicList.Count);
         // The drawn entry plus `num` (0 or 30) selects the dispatcher case.
         AngleMeasurementAndClassification(num + topicList[index1]);
@@ -380,8 +379,8 @@ public partial class QuestionMethod_4
 
     /// <summary>
     /// Builds the whole batch into `topics` in one call. It uses the same 30/34 split as the
-    /// per-position method. The second pool has only 4 entries, so `size` must be at most 34. At
-    /// 35, len is 30 and len1 is 5, which exceeds the pool.
+    /// per-position method. The second pool has only 4 entries, so from `size` 35 on (len 30, len1
+    /// 5) it is drawn empty and filled again.
     /// </summary>
     private void AngleMeasurementAndClassificationPrint(int size)
     {
@@ -394,7 +393,7 @@ public partial class QuestionMethod_4
     /// <summary>
     /// Clears and refills `topicList` with `num` entries, then draws `lengh` of them without
     /// replacement. `startNum` shifts each drawn entry into the case range of the dispatcher.
-    /// `lengh` must not exceed `num`.
+    /// When `lengh` exceeds `num`, the emptied pool is filled again.
     /// </summary>
     private void AngleMeasurementAndClassificationWay(int startNum, int num, int lengh)
     {
@@ -402,6 +401,10 @@ public partial class QuestionMethod_4
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int index1 = Random.Range(0, topicList.Count);
             AngleMeasurementAndClassification(startNum + topicList[index1]);
             // Each exercise's `problem` string is appended with a ';' terminator. The problem text
