@@ -5,14 +5,14 @@ partial class QuestionMethod_4 {
     //平行四边形
     void ParallelogramAndTrapezoid(int num , int size)
     {
-        // All 21 cases form one band. The pool is refilled when num is 1, and each later call
-        // takes a not-yet-used case.
+        // All 21 cases form one band. The pool is refilled when num is 1 or when it runs empty,
+        // and each later call takes a not-yet-used case.
         ParallelogramAndTrapezoidWay(num, 1, 21, 0);
     }
 
     void ParallelogramAndTrapezoidWay(int index, int startNum, int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
@@ -25,7 +25,7 @@ partial class QuestionMethod_4 {
     //打印
     void ParallelogramAndTrapezoidPrint(int size)
     {
-        // A worksheet draws size distinct cases from the 21.
+        // A worksheet draws size cases from the 21, distinct until all 21 are used.
         ParallelogramAndTrapezoidWay(0, 21, size);
     }
 
@@ -35,6 +35,10 @@ partial class QuestionMethod_4 {
         TopicListInit(num);
         for (int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int ran = Random.Range(0, topicList.Count);
             ParallelogramAndTrapezoid(startNum + topicList[ran]);
             topics = topics + problem + ";";
