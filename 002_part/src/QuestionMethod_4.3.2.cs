@@ -26,12 +26,12 @@ partial class QuestionMethod_4 {
     }
 
     /// <summary>
-    /// The pool refills only at the first index of a band, so calls must come in band order to
-    /// avoid repeats within a band.
+    /// The pool refills at the first index of a band or when it runs empty, so calls must come in
+    /// band order to avoid repeats within a band.
     /// </summary>
     void WrittenDivisionWay(int index, int startNum, int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
@@ -55,8 +55,8 @@ partial class QuestionMethod_4 {
     }
 
     /// <summary>
-    /// Draws lengh distinct cases from startNum..startNum+num-1. Each question is appended to
-    /// topics with a trailing ';'.
+    /// Draws lengh cases from startNum..startNum+num-1, distinct until the pool runs empty and is
+    /// filled again. Each question is appended to topics with a trailing ';'.
     /// </summary>
     void WrittenDivisionWay(int startNum , int num, int lengh)
     {
@@ -64,6 +64,10 @@ partial class QuestionMethod_4 {
         TopicListInit(num);
         for(int i = 0; i < lengh; i++)
         {
+            if (topicList.Count == 0)
+            {
+                TopicListInit(num);
+            }
             int ran = Random.Range(0, topicList.Count);
             WrittenDivision(startNum + topicList[ran]);
             topics = topics + problem + ";";
