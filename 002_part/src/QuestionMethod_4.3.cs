@@ -721,10 +721,10 @@ public partial class QuestionMethod_4
     }
     void AwarenessOfOver_100_Million_DanYuan_Way(int index, int startNum, int lengh, int num)
     {
-        // The list is rebuilt only on the first problem of a group. Later calls rely on the
-        // previous call having left the remaining indices, so the problems must be requested in
-        // order.
-        if (index == startNum)
+        // The list is rebuilt on the first problem of a group, or when it runs empty. Later calls
+        // rely on the previous call having left the remaining indices, so the problems must be
+        // requested in order.
+        if (index == startNum || this.topicList.Count == 0)
         {
             this.topicList.Clear();
             this.TopicListInit(lengh);
@@ -760,10 +760,14 @@ public partial class QuestionMethod_4
         this.topicList.Clear();
         this.TopicListInit(num);
         int num2;
-        // Each pass draws one remaining index without replacement, so the length must not exceed
-        // the group size (11, 21 or 25). Otherwise topicList empties and indexing it throws.
+        // Each pass draws one remaining index without replacement. A length beyond the group size
+        // (11, 21 or 25) empties topicList, which is then filled again.
         for (int i = 0; i < lengh; i++)
         {
+            if (this.topicList.Count == 0)
+            {
+                this.TopicListInit(num);
+            }
             num2 = UnityEngine.Random.Range(0, this.topicList.Count);
             this.AwarenessOfOver_100_Million_DanYuan(startNum + this.topicList[num2]);
             this.topics = this.topics + this.problem + ";";
