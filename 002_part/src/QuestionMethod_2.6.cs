@@ -624,9 +624,9 @@ public partial class QuestionMethod_2 : MonoBehaviour
     void ThreeDigitMinusThreeDigit(int num, int size)
     {
         Debug.Log(num);
-        // Batches under 20 use the no-repeat draw over 18 topics. Otherwise an out-of-range index
+        // Batches under 19 use the no-repeat draw over 18 topics. Otherwise an out-of-range index
         // is replaced with a random one from 0 to 17.
-        if (size < 20)
+        if (size < 19)
             ThreeDigitMinusThreeDigitWay(num, 1, 18, 0);
         else if (num < 18)
             ThreeDigitMinusThreeDigit(num);
