@@ -401,8 +401,8 @@ public partial class QuestionMethod_2
 
     /// <summary>
     /// size below 20 draws a question through the shuffled list. The list is refilled when num
-    /// equals 1. Otherwise num is used directly if it is below 18, else a random question of the 18
-    /// is picked.
+    /// equals 1 or when it runs empty. Otherwise num is used directly if it is below 18, else a
+    /// random question of the 18 is picked.
     /// </summary>
     private void FoldRecognition(int num, int size)
     {
@@ -424,12 +424,12 @@ public partial class QuestionMethod_2
 
 
     /// <summary>
-    /// The list is refilled only when index equals startNum. Each drawn entry is removed, so later
-    /// calls before the next refill cannot repeat it.
+    /// The list is refilled when index equals startNum or when it runs empty. Each drawn entry is
+    /// removed, so later calls before the next refill cannot repeat it.
     /// </summary>
     private void FoldRecognitionWay(int index,int startNum,int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
@@ -972,12 +972,12 @@ public partial class QuestionMethod_2
 
 
     /// <summary>
-    /// The list is refilled only when index equals startNum. Drawn entries are removed so they are
-    /// not repeated before the refill.
+    /// The list is refilled when index equals startNum or when it runs empty. Drawn entries are
+    /// removed so they are not repeated before the refill.
     /// </summary>
     private void TenHundredThousandOneDigitWay(int index,int startNum, int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
