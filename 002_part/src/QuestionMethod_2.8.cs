@@ -172,8 +172,8 @@ public partial class QuestionMethod_2
         Debug.Log(num);
         if (size < 20)
         {
-            // The index is compared with startNum 1, so the shuffle pool is rebuilt only when num
-            // is 1. Later calls draw from what is left in the pool.
+            // The index is compared with startNum 1, so the shuffle pool is rebuilt when num is 1
+            // or when it runs empty. Later calls draw from what is left in the pool.
             MultipleDigitsByOneDigitWay(num, 1, 17, 0);
         }
         else
@@ -196,9 +196,9 @@ public partial class QuestionMethod_2
     void MultipleDigitsByOneDigitWay(int index, int startNum, int lengh, int num)
     {
 
-        // The pool is reset only on the first call of a run. Each later call removes one entry, so
-        // no generator repeats until the next reset.
-        if (index == startNum)
+        // The pool is reset on the first call of a run, or when it runs empty. Each later call
+        // removes one entry, so no generator repeats until the next reset.
+        if (index == startNum || topicList.Count == 0)
         {
             topicList.Clear();
             TopicListInit(lengh);
