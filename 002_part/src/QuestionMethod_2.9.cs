@@ -467,7 +467,7 @@ public partial class QuestionMethod_2 {
 	void MathWideAngleSet(int num,int size)
 	{
 		Debug.Log(num);
-		if(size < 10)
+		if(size < 9)
 		{
 			MathWideAngleSetWay (num, 1, 8, 0);
 		}else{
