@@ -156,25 +156,27 @@ public class WrongBookTests
         Assert.Empty(Host.Errors);
     }
 
-    [Fact]
-    public void AnAbilityRedoOfNineteenIsPractisedAgainAndPrintedAtThatCount()
+    [Theory]
+    [InlineData(3, 31, 19)] // 三位数减三位数 has 18 types
+    [InlineData(4, 50, 24)] // 笔算除法 gives its 12 types of the last band 13 of 24
+    public void AnAbilityRedoIsPractisedAgainAndPrintedAtItsCount(int grade, int topic, int count)
     {
-        // 三位数减三位数 has 18 types; after a redo of 19, 再练一次 and the print button take 19 too
-        Seed(3, true, Topic(31, Enumerable.Repeat("1时=(①)分。||usually|60", 19).ToArray()));
+        // after a redo of count questions, 再练一次 and the print button take count too
+        Seed(grade, true, Topic(topic, Enumerable.Repeat("1时=(①)分。||usually|60", count).ToArray()));
         Game.Click("titlePrefabs_3/open");
         Game.Click("chooseTopicBtn");
-        Game.Click("31/chooseBtn");
+        Game.Click(topic + "/chooseBtn");
         OpenUnit();
         Game.Click("selectAll");
         Game.Click("redoBtn");
-        for (int i = 0; i < 39; i++)
+        for (int i = 0; i < 2 * count + 1; i++)
         {
-            Game.Click(i == 19 ? "againBtn" : "skipBtn");
+            Game.Click(i == count ? "againBtn" : "skipBtn");
         }
-        Assert.Equal("19", Game.Text("totalNumber"));
+        Assert.Equal(count + "", Game.Text("totalNumber"));
         Game.Click("closeOverBtn");
         Game.Click("printBtn");
-        Assert.Equal(19, Host.AndroidCalls.Single(c => c.StartsWith("printTitle(")).Count(c => c == ';'));
+        Assert.Equal(count, Host.AndroidCalls.Single(c => c.StartsWith("printTitle(")).Count(c => c == ';'));
         Assert.Empty(Host.Errors);
     }
 
