@@ -157,6 +157,30 @@ public class WrongBookTests
     }
 
     [Theory]
+    [InlineData(3, 31, 19)] // 三位数减三位数 has 18 types
+    [InlineData(4, 50, 24)] // 笔算除法 gives its 12 types of the last band 13 of 24
+    public void AnAbilityRedoIsPractisedAgainAndPrintedAtItsCount(int grade, int topic, int count)
+    {
+        // after a redo of count questions, 再练一次 and the print button take count too
+        Seed(grade, true, Topic(topic, Enumerable.Repeat("1时=(①)分。||usually|60", count).ToArray()));
+        Game.Click("titlePrefabs_3/open");
+        Game.Click("chooseTopicBtn");
+        Game.Click(topic + "/chooseBtn");
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        for (int i = 0; i < 2 * count + 1; i++)
+        {
+            Game.Click(i == count ? "againBtn" : "skipBtn");
+        }
+        Assert.Equal(count + "", Game.Text("totalNumber"));
+        Game.Click("closeOverBtn");
+        Game.Click("printBtn");
+        Assert.Equal(count, Host.AndroidCalls.Single(c => c.StartsWith("printTitle(")).Count(c => c == ';'));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Theory]
     [InlineData(3)]
     [InlineData(4)]
     public void AnAbilityRedoIgnoresAConfirmWithABlankLeftEmpty(int grade)
@@ -187,6 +211,31 @@ public class WrongBookTests
         Assert.Equal("1", Game.Text("rightNum"));
         Assert.Empty(Saved(folder, grade));
         Assert.Empty(Host.Errors);
+    }
+
+    [Theory]
+    [InlineData(2, "46 + 41 =|(   )||87|0", "52 - 6 =|(   )||46|0", "70 + 1 =|7||71|0")]
+    [InlineData(3, "27 + 7 =|1||34|0", "33 - 6 =|1||27|0", "21 - 2 =|1||19|0")]
+    [InlineData(4, "160 × 240 = |||38400", "25 × 40 = |||1000", "12 × 30 = |||360")]
+    [InlineData(5, "0.8 × 0.71 = |||0.568", "1.4 × 0.6 = |||0.84", "2.6 × 0.7 = |||1.82")]
+    public void ASkipMovesOnToTheNextRecordAndIsIgnoredWhileAnAnswerIsMarked(int grade, string first, string skipped, string last)
+    {
+        // the answer is the field before the flag in grades 2 and 3, the last one in grades 4 and 5
+        string Key(string record) => record.Split('|').Reverse().ElementAt(grade < 4 ? 1 : 0);
+        string folder = Seed(grade, false, Topic(0, first), Topic(1, skipped, last));
+        OpenUnit();
+        Game.Click("selectAll");
+        Game.Click("redoBtn");
+        Key(first).ToList().ForEach(c => Game.Click(c == '.' ? "dotBtn" : "key" + c));
+        // a skip while the mark shows (0.5 s) does nothing; the first topic is left empty
+        Host.Click("confirmBtn");
+        Host.Click("skipBtn");
+        Host.Run(1);
+        Game.Click("skipBtn");
+        Answer(Key(last));
+        Assert.Equal("2", Game.Text("rightNum"));
+        Assert.Equal(new[] { skipped }, Saved(folder, grade).Single().errorRecordList);
+        Assert.All(Host.Errors, e => Assert.Contains("ErrorCompute_3.NextQuestion", e));
     }
 
     [Fact]

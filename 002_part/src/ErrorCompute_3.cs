@@ -137,11 +137,15 @@ public class ErrorCompute_3 : MonoBehaviour
             }
 
             // The layout flag is always read from the first record of the first group, not from
-            // the current listIndex/textIndex. The flag is the last '|' field, so a record such as
-            // "8.4|14.5|7.1|√||" gives an empty flag.
-            string flagList = Utils.SelectedDataList[0].errorRecordList[0];
-            string[] errorStr = flagList.Split('|');
-            flag = errorStr[errorStr.Length-1];
+            // the current listIndex/textIndex, and is kept as it was once that group is empty.
+            // The flag is the last '|' field, so a record such as "8.4|14.5|7.1|√||" gives an
+            // empty flag.
+            if (Utils.SelectedDataList[0].errorRecordList.Count > 0)
+            {
+                string flagList = Utils.SelectedDataList[0].errorRecordList[0];
+                string[] errorStr = flagList.Split('|');
+                flag = errorStr[errorStr.Length-1];
+            }
             if (flag.Equals("1")) {
                 computeBg.GetComponent<RectTransform>().localPosition = new Vector2(0f, 0f);
             }
@@ -883,12 +887,17 @@ public class ErrorCompute_3 : MonoBehaviour
     }
 
     /// <summary>
-    /// A skip adds no summary line and changes no count. textIndex does not move, so on a non-empty
-    /// group the same record is shown again, while remainNum still moves on.
+    /// A skip adds no summary line and changes no count. The record stays in the list, textIndex
+    /// moves past it and remainNum moves on.
     /// </summary>
     public void SkipQuestion()
     {
+        if (!isConfirmBtn)
+        {
+            return;
+        }
         isNextQuestion = true;
+        textIndex++;
         NextWrongQuestion();
     }
 

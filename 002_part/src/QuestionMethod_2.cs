@@ -42,9 +42,10 @@ public partial class QuestionMethod_2
         // The localized literal holds the section titles joined by "|". Index 0 to 6 here must
         // match the seven sections below.
         string[] topciTitleStr = LocaleManager.getLiteral("volumeText_0").Split('|');
-        // Each section gets topicNum / 6 problems, rounded down. For example, topicNum 30 gives 5
-        // per section, so section k covers indices 5k to 5k+4.
-        int num = topicNum / 6;
+        // Each section gets topicNum / 7 problems, rounded down, and the last section also takes
+        // the remainder. For example, topicNum 30 gives 4 per section, so section k covers indices
+        // 4k to 4k+3 and the last one covers 24 to 29.
+        int num = topicNum / 7;
         for (int i = 0; i < topicNum; i++)
         {
             // In the first section the title is written without a leading "|", because it opens
@@ -234,9 +235,10 @@ public partial class QuestionMethod_2
         string[] topciTitleStr2 = LocaleManager.getLiteral("volumeText_1").Split('|');
         string[] topciTitleStr3 = LocaleManager.getLiteral("volumeText_2").Split('|');
 
-        // Ten sections, each topicNum / 10 problems long. For example, 120 gives 12 per section,
-        // and the multiplication sections start at indices 84, 96 and 108.
-        int num = topicNum / 10;
+        // Eleven sections, each topicNum / 11 problems long, and the last also takes the remainder.
+        // For example, 120 gives 10 per section, and the multiplication sections start at indices
+        // 70, 80, 90 and 100.
+        int num = topicNum / 11;
         for (int i = 0; i < topicNum; i++)
         {
             if (i < num)
@@ -429,9 +431,10 @@ public partial class QuestionMethod_2
     {
         string[] topciTitleStr = LocaleManager.getLiteral("volumeText_6").Split('|');
 
-        // Seven sections of topicNum / 7. Titles for the two division sections and the remainder
-        // section come from their own literals, not from the volumeText_6 array.
-        int num = topicNum / 7;
+        // Eight sections of topicNum / 8, and the last one also takes what is left over. Titles for
+        // the two division sections and the remainder section come from their own literals, not
+        // from the volumeText_6 array.
+        int num = topicNum / 8;
         for (int i = 0; i < topicNum; i++)
         {
             if (i < num)
@@ -1204,8 +1207,8 @@ public partial class QuestionMethod_2
         switch (UnityEngine.Random.Range(1, 4))
         {
             case 1:
-                topicName = topciTitleStr[0];
                 Multiplication_II();
+                topicName = topciTitleStr[0];
                 break;
             case 2:
                 topicName = topciTitleStr[1];

@@ -431,14 +431,14 @@ public partial class QuestionMethod_4
     {
         int min = UnityEngine.Random.Range(10000002, 99999999);
         int num = UnityEngine.Random.Range(5, 10);
-        // The right side differs from min by num·109−1. The left side's leading digit must be
+        // The right side differs from min by num·100000000−1. The left side's leading digit must be
         // smaller than num, so the largest is num−1.
-        string str = "(①)" + min + "<" + (num * 109 + min - 1);
+        string str = "(①)" + min + "<" + (num * 100000000 + min - 1);
         this.leftData = "(\u00A0)里最大能填几?\n" + str;
         this.rihgtData = "usually";
         this.topicName = "";
         this.resultData = "" + (num - 1);
-        string str2 = "(     )" + min + " < " + (num * 109 + min - 1);
+        string str2 = "(     )" + min + " < " + (num * 100000000 + min - 1);
         this.problem = "()里最大能填几?\n" + str2 + "&" + this.rihgtData;
     }
 
@@ -524,9 +524,9 @@ public partial class QuestionMethod_4
         this.leftData = str;
         this.rihgtData = "usually";
         this.topicName = "";
-        // Rounding down to value 亿 with the largest digit means 4 is the maximum. The expected
-        // answer is 4, whatever the prompt asks.
-        this.resultData = "4";
+        // Rounding down to value 亿 allows digits 0 to 4. The prompt asks for the smallest, so the
+        // expected answer is 0.
+        this.resultData = "0";
         string str2 = "" + value + "(     )" + value2 + " ≈ " + value + "亿，()里最小填几。";
         this.problem = str2 + "&" + this.rihgtData;
     }
@@ -721,10 +721,10 @@ public partial class QuestionMethod_4
     }
     void AwarenessOfOver_100_Million_DanYuan_Way(int index, int startNum, int lengh, int num)
     {
-        // The list is rebuilt only on the first problem of a group. Later calls rely on the
-        // previous call having left the remaining indices, so the problems must be requested in
-        // order.
-        if (index == startNum)
+        // The list is rebuilt on the first problem of a group, or when it runs empty. Later calls
+        // rely on the previous call having left the remaining indices, so the problems must be
+        // requested in order.
+        if (index == startNum || this.topicList.Count == 0)
         {
             this.topicList.Clear();
             this.TopicListInit(lengh);
@@ -760,10 +760,14 @@ public partial class QuestionMethod_4
         this.topicList.Clear();
         this.TopicListInit(num);
         int num2;
-        // Each pass draws one remaining index without replacement, so the length must not exceed
-        // the group size (11, 21 or 25). Otherwise topicList empties and indexing it throws.
+        // Each pass draws one remaining index without replacement. A length beyond the group size
+        // (11, 21 or 25) empties topicList, which is then filled again.
         for (int i = 0; i < lengh; i++)
         {
+            if (this.topicList.Count == 0)
+            {
+                this.TopicListInit(num);
+            }
             num2 = UnityEngine.Random.Range(0, this.topicList.Count);
             this.AwarenessOfOver_100_Million_DanYuan(startNum + this.topicList[num2]);
             this.topics = this.topics + this.problem + ";";
@@ -972,7 +976,7 @@ public partial class QuestionMethod_4
     }
     void UnderstandingOfHectaresAndSquareKilometersWay(int index, int startNum, int lengh, int num)
     {
-        if (index == startNum)
+        if (index == startNum || this.topicList.Count == 0)
         {
             this.topicList.Clear();
             this.TopicListInit(lengh);
@@ -983,8 +987,8 @@ public partial class QuestionMethod_4
     }
     void UnderstandingOfHectaresAndSquareKilometersPrint(int size)
     {
-        // For example size 26 gives 15, 8 and 3 problems. Each group length must stay within its
-        // group size, or the draw loop runs out of indices.
+        // For example size 26 gives 15, 8 and 3 problems. A group longer than its pool draws
+        // from a refilled pool once the pool runs out.
         int size2 = 15 * size / 26;
         int size3 = 8 * size / 26;
         int size4 = size - size2 - size3;
@@ -999,6 +1003,10 @@ public partial class QuestionMethod_4
         int num2;
         for (int i = 0; i < lengh; i++)
         {
+            if (this.topicList.Count == 0)
+            {
+                this.TopicListInit(num);
+            }
             num2 = UnityEngine.Random.Range(0, this.topicList.Count);
             this.UnderstandingOfHectaresAndSquareKilometers(startNum + this.topicList[num2]);
             this.topics = this.topics + this.problem + ";";
