@@ -297,9 +297,9 @@ public partial class QuestionMethod_2
             // The sum i + j rebuilds the miswritten minuend. h, g and l are its hundreds, tens and
             // units digits. Integer division truncates.
             int q =i+j;
-            h = (int) q / 100;
-            g = (int) ((q - (h * 100)) / 10);
-            l = (int) (q - (h * 100) - (g * 10));
+            h = q / 100;
+            g = (q - (h * 100)) / 10;
+            l = q - (h * 100) - (g * 10);
             leftData = "一个三位数减去"+i +"，丽丽计算时错把被减数百位和十位数的数字互换了，结果得"+j +"，请帮他算一算，正确的结果是(①)。";
             rihgtData = "usually";
             topicName = "";

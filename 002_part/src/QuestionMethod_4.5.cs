@@ -318,7 +318,7 @@ public partial class QuestionMethod_4
         }
         for (int i = 0; i < 5; i++)
         {
-            int n = (int)Random.Range(0, 9 - i);
+            int n = Random.Range(0, 9 - i);
             num.Add(temp[n]);
             temp.RemoveAt(n);
         }
