@@ -79,7 +79,7 @@ public class Compute_4 : MonoBehaviour
 
         rightImage = Resources.Load<Sprite>("Textures/right");
         wrongImage = Resources.Load<Sprite>("Textures/wrong");
-        aduioSource = (AudioSource)this.gameObject.GetComponent<AudioSource>();
+        aduioSource = this.gameObject.GetComponent<AudioSource>();
         aduioRight = (AudioClip)Resources.Load("Aduio/select");
         aduioWrong = (AudioClip)Resources.Load("Aduio/beep");
 
