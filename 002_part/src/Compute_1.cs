@@ -451,7 +451,7 @@ public class Compute_1 : MonoBehaviour
     /// </summary>
     public void GoToOverView()
     {
-        GameObject finishPanel = Instantiate(Resources.Load<GameObject>("Prefabs/overPanel")) as GameObject;
+        GameObject finishPanel = Instantiate(Resources.Load<GameObject>("Prefabs/overPanel"));
         finishPanel.transform.SetParent(GameObject.Find("Canvas").transform, false);
         finishPanel.transform.localPosition = new Vector3(0, 0, 0);
         finishPanel.transform.localScale = new Vector3(1, 1, 1);

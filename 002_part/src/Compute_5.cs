@@ -352,7 +352,7 @@ public class Compute_5 : MonoBehaviour
 	
 	private void GoToOverView()
 	{
-		GameObject tempPre = Instantiate(Resources.Load<GameObject>("Prefabs/overPanel")) as GameObject;
+		GameObject tempPre = Instantiate(Resources.Load<GameObject>("Prefabs/overPanel"));
 		tempPre.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		tempPre.transform.localPosition = new Vector3(0f,0f,0f);
 		tempPre.transform.localScale = new Vector3(1f,1f,1f);

@@ -363,7 +363,7 @@ public class ErrorCompute : MonoBehaviour
     public void GoToOverView()
     {
         //设置父物体，直接接到画布下面
-        GameObject overPanel = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefabs/overPanel")) as GameObject;//获取预制体
+        GameObject overPanel = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefabs/overPanel"));//获取预制体
         overPanel.transform.SetParent(GameObject.Find("Canvas").transform, false);
         overPanel.transform.localPosition = new Vector3(0, 0, 0);
         overPanel.transform.localScale = new Vector3(1, 1, 1);

@@ -334,7 +334,7 @@ public class ErrorCompute_1 : MonoBehaviour
     /// </summary>
     private void GoToOverView()
     {
-        GameObject finishPanel = Instantiate(Resources.Load<GameObject>("Prefabs/overPanel")) as GameObject;
+        GameObject finishPanel = Instantiate(Resources.Load<GameObject>("Prefabs/overPanel"));
         finishPanel.transform.SetParent(GameObject.Find("Canvas").transform, false);
         finishPanel.transform.localPosition = new Vector3(0, 0, 0);
         finishPanel.transform.localScale = new Vector3(1, 1, 1);

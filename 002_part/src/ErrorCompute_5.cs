@@ -332,7 +332,7 @@ public class ErrorCompute_5 : MonoBehaviour
 	
 	public void GoToOverView()
 	{
-		GameObject tempPre = Instantiate(Resources.Load<GameObject>("Prefabs/overPanel")) as GameObject;
+		GameObject tempPre = Instantiate(Resources.Load<GameObject>("Prefabs/overPanel"));
 		tempPre.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		tempPre.transform.localPosition = new Vector3(0f,0f,0f);
 		tempPre.transform.localScale = new Vector3(1f,1f,1f);

@@ -117,7 +117,7 @@ public class UnitError : MonoBehaviour
 
     void CreateTopicUnit(string topic, int index)
     {
-        GameObject unit = Instantiate(Resources.Load<GameObject>("Prefabs/titleChoose")) as GameObject;
+        GameObject unit = Instantiate(Resources.Load<GameObject>("Prefabs/titleChoose"));
         unit.transform.SetParent(GameObject.Find("Content_Unit").transform, false);
         unit.transform.localScale = new Vector3(1, 1, 1);
         unit.GetComponentInChildren<Text>().text = topic;
@@ -128,7 +128,7 @@ public class UnitError : MonoBehaviour
 
     void CreateFormulaUnit(string formula)
     {
-        GameObject unit = Instantiate(Resources.Load<GameObject>("Prefabs/formulaUnit")) as GameObject;
+        GameObject unit = Instantiate(Resources.Load<GameObject>("Prefabs/formulaUnit"));
         unit.transform.SetParent(GameObject.Find("Content_Unit").transform, false);
         unit.transform.localScale = new Vector3(1, 1, 1);
         unit.GetComponentInChildren<Text>().text = formula;
@@ -139,14 +139,14 @@ public class UnitError : MonoBehaviour
     /// renders the question.
     /// </summary>
     void CreateFormulaUnit_6(string formula){
-        GameObject unit = Instantiate(Resources.Load<GameObject>("Prefabs/formulaUnit")) as GameObject;
+        GameObject unit = Instantiate(Resources.Load<GameObject>("Prefabs/formulaUnit"));
         unit.transform.SetParent(GameObject.Find("Content_Unit").transform, false);
         unit.transform.localScale = new Vector3(1, 1, 1);
         unit.GetComponentInChildren<Text>().text = "";
         string[] mTitle=formula.Split('_');
         // titleObj is a field shared with CreateObjFormula and CreateObjResultData, so it must be
         // set before those calls.
-        titleObj=Instantiate(Resources.Load<GameObject>("Prefabs/sixClass/titleObj_"+mTitle[mTitle.Length-1])) as GameObject;
+        titleObj=Instantiate(Resources.Load<GameObject>("Prefabs/sixClass/titleObj_"+mTitle[mTitle.Length-1]));
         CreateObjFormula(mTitle[mTitle.Length-1],formula);
         // Result is always shown empty so the learner sees the question without its answer.
         CreateObjResultData(mTitle[mTitle.Length-1],"");
@@ -156,7 +156,7 @@ public class UnitError : MonoBehaviour
         UnitErrorChilds.Add(unit);
     }
     void CreateFormulaUnit_Biling(string formula){
-        GameObject unit = Instantiate(Resources.Load<GameObject>("Prefabs/formulaUnit_biling")) as GameObject;
+        GameObject unit = Instantiate(Resources.Load<GameObject>("Prefabs/formulaUnit_biling"));
         unit.transform.SetParent(GameObject.Find("Content_Unit").transform, false);
         unit.transform.localScale = new Vector3(1, 1, 1);
         unit.GetComponent<FormulaUnitBiling>().ShowButtonData(formula);

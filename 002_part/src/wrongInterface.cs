@@ -89,7 +89,7 @@ public class wrongInterface : MonoBehaviour
     //创建单列实例
     void CreateErrorUnit(List<ErrorData> DataList)
     {
-        GameObject errorUnit = Instantiate(Resources.Load<GameObject>("Prefabs/unitPrefab")) as GameObject;
+        GameObject errorUnit = Instantiate(Resources.Load<GameObject>("Prefabs/unitPrefab"));
         errorUnit.transform.SetParent(errorContent.transform, false);
         errorUnit.transform.localPosition = new Vector3(0, 0, 0);
         errorUnit.transform.localScale = new Vector3(1, 1, 1);
