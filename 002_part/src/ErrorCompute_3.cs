@@ -174,8 +174,7 @@ public class ErrorCompute_3 : MonoBehaviour
             //"1|1.1|1|分&2|1.7|2|分&4|2.3|4|分|25:00", 
             leftQues = errorStr[0];
             rightQues = errorStr[2];
-            string resultData10 = errorStr[errorStr.Length - 1];
-            this.resultData = resultData10;
+            this.resultData = errorStr[errorStr.Length - 1];
 
             if (rightQues.IndexOf('&') > 0)
             {

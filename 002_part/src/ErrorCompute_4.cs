@@ -175,8 +175,7 @@ public class ErrorCompute_4 : MonoBehaviour
 
             questionText.text = leftQues + "   " + rightQues;
 
-            string data = strArr[strArr.Length - 1];
-            resultData = data;
+            resultData = strArr[strArr.Length - 1];
 
 
             Debug.Log("ErrorUnitCompute_usually:" + resultData);
@@ -191,8 +190,7 @@ public class ErrorCompute_4 : MonoBehaviour
             leftQues = strArr[0];
             rightQues = strArr[2];
 
-            string data = strArr[strArr.Length - 1];
-            resultData = data;
+            resultData = strArr[strArr.Length - 1];
 
             
             

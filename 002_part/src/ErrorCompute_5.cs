@@ -120,8 +120,7 @@ public class ErrorCompute_5 : MonoBehaviour
 			rightQues = values[2];
 			questionText.text = leftQues + "   " + rightQues;
 			
-			string temp_result = values[values.Length - 1];
-			resultData = temp_result;
+			resultData = values[values.Length - 1];
 			Debug.Log("resultData:" +resultData);
 		}
 	}

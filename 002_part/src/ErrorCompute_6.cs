@@ -128,8 +128,7 @@ public class ErrorCompute_6 : MonoBehaviour
             string[] _statute = Utils.SelectedDataList[listIndex].errorRecordList[textIndex].Split('|');
             leftQues = _statute[0];
             rightQues = _statute[2];
-            string sResultData = _statute[_statute.Length - 1];
-            resultData = sResultData;
+            resultData = _statute[_statute.Length - 1];
             // The last '_' field of the formula selects both the prefab and the Format component.
             // For example, "1_2_+_3_4_0" loads titleObj_0.
             string[] _statuteOne = leftQues.Split('_');
