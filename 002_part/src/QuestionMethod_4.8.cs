@@ -627,9 +627,8 @@ public partial class QuestionMethod_4
         rihgtData = "usually";
         topicName = "";
         resultData = usually.Substring(0, usually.Length - 1);
-        string problem_title = problem_title4;
 
-        problem = problem_title + "&answer";
+        problem = problem_title4 + "&answer";
     }
     /// <summary>
     /// 一个电饼铛每次最多只能烙2张饼，两面都要烙，每面3分钟
@@ -671,9 +670,8 @@ public partial class QuestionMethod_4
         rihgtData = "usually";
         topicName = "";
         resultData = usually.Substring(0, usually.Length - 1);
-        string problem_title = problem_title4;
 
-        problem = problem_title + "&answer";
+        problem = problem_title4 + "&answer";
 
     }
 
@@ -794,9 +792,7 @@ public partial class QuestionMethod_4
         topicName = "";
         resultData = "120";
 
-        string problem_title1 = problem_title;
-
-        problem = problem_title1 + "&" + rihgtData;
+        problem = problem_title + "&" + rihgtData;
     }
     /// <summary>
     /// 爸爸要把客人和小红一家人全部送到饭店去吃饭。小红家只有一辆车，每次最多只能坐5人，爸爸开车去一趟饭店需要5分钟，回家一趟也要5分钟。
@@ -815,8 +811,7 @@ public partial class QuestionMethod_4
         resultData = "15_25";
         string problem_title = "\n(1)如果一共有9人，至少需要多少分钟才能把所有人送到饭店？";
         string problem_title4 = "\n(2)如果一共有" + num + "人，至少需要多少分钟才能把所有人送到饭店？";
-        string problem_title0 = problem_title;
-        problem = problem_title1 + problem_title0 + problem_title4 + "&answer";
+        problem = problem_title1 + problem_title + problem_title4 + "&answer";
     }
     /// <summary>
     /// 火车站有三列火车等待装货，火车1要15小时装满，火车2要13小时装满，火车3要10小时装满。由于人手不足，只能一列一列装货。为了使火车等待的时间的总和最少，应该怎么合理安排顺序。
@@ -837,9 +832,8 @@ public partial class QuestionMethod_4
         string problem_title4 = "\n(1)装货的顺序是：火车几？火车几？火车几？";
         // This piece starts with "；" because problem_title4 has no closing punctuation of its own.
         string problem_title5 = "；\n(2)最少需要等待多少小时？";
-        string problem_title0 = problem_title4;
 
-        problem = problem_title1 + problem_title0 + problem_title5 + "&answer";
+        problem = problem_title1 + problem_title4 + problem_title5 + "&answer";
 
     }
     /// <summary>
@@ -854,7 +848,6 @@ public partial class QuestionMethod_4
         topicName = "";
         resultData = "24";
 
-        string problem_title1 = problem_title;
-        problem = problem_title1 + "&" + rihgtData;
+        problem = problem_title + "&" + rihgtData;
     }
 }
