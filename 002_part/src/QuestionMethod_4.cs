@@ -373,8 +373,7 @@ public partial class QuestionMethod_4
 
     public void CallTheCorrespondingMethod(int titleIndex)
     {
-        int a = titleIndex;
-        switch (a)
+        switch (titleIndex)
         {
             case 0:
                 if (Utils.myCalTye == MyCalculationType.Calculation)
@@ -532,8 +531,7 @@ public partial class QuestionMethod_4
         leftData = "";
         middleData = "";
         rihgtData = "";
-        int a = titleIndex;
-        switch (a)
+        switch (titleIndex)
         {
             case 0:
                 UnderstandTheNumberWithinABillion(remainNum, topicSize);
@@ -989,8 +987,7 @@ public partial class QuestionMethod_4
         problem = part1 + " ÷ " + num + " = ";
         leftData = part1 + " ÷ " + num + " = (";
         rihgtData = ")";
-        var num3 = num2;
-        resultData = num3 + "";
+        resultData = num2 + "";
         topicName = "";
     }
 
@@ -1040,8 +1037,7 @@ public partial class QuestionMethod_4
         problem = part1 + " ÷ " + v + " = " + num + "······(     )";
         leftData = part1 + " ÷ " + v + " = " + num + "······(";
         rihgtData = ")";
-        var num3 = num2;
-        resultData = num3 + "";
+        resultData = num2 + "";
         topicName = "";
     }
 
@@ -1054,8 +1050,7 @@ public partial class QuestionMethod_4
         problem = num2 + " ÷ " + part1 + " = ";
         leftData = num2 + " ÷ " + part1 + " = (";
         rihgtData = ")";
-        var num3 = num;
-        resultData = num3 + "";
+        resultData = num + "";
         topicName = "";
     }
 
@@ -1096,8 +1091,7 @@ public partial class QuestionMethod_4
         problem = num + " × (  ) < " + num3;
         leftData = num + " × ( ";
         rihgtData = " ) < " + num3;
-        var num4 = num2;
-        resultData = num4 + "";
+        resultData = num2 + "";
         topicName = "";
     }
 
