@@ -1040,8 +1040,7 @@ public class QuestionMethod_6
     private int LeastCommonMultiple(int num1, int num2)
     {
         int gcdNum1 = gcd(num1, num2);
-        int num3 = num1 * num2 / gcdNum1;
-        return num3;
+        return num1 * num2 / gcdNum1;
     }
     /// <summary>
     /// Draws one random multiplication type and labels it with the matching section title. Title
