@@ -102,8 +102,7 @@ public partial class QuestionMethod_2
                 int num17 = UnityEngine.Random.Range(2, 10);
                 // The minuend is at least num16, which is the exact quotient c2 ÷ c3, so the
                 // result is never negative.
-                int num18 = UnityEngine.Random.Range(num16, 100);
-                c1 = num18;
+                c1 = UnityEngine.Random.Range(num16, 100);
                 c2 = num16 * num17;
                 c3 = num17;
                 problem = c1 + " - " + c2 + " ÷ " + c3 + " =";

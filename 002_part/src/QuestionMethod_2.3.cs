@@ -609,8 +609,7 @@ public partial class QuestionMethod_2
         leftData = "一条线段是" + num1 * 100 + "个1厘米，这条线段长(①)米。";
         rihgtData = "usually";
         topicName = "";
-        int num4 = num1;
-        resultData = num4 + "";
+        resultData = num1 + "";
         string text = "一条线段是" + num1 * 100 + "个1厘米，这条线段长(        )米。";
         problem = text + "&" + rihgtData;
     }

@@ -81,8 +81,7 @@ public partial class QuestionMethod_2
         rihgtData = "usually";
         topicName = "";
         // The answer is the apple price itself, not a product.
-        int num = apple;
-        resultData = num + "";
+        resultData = apple + "";
 
         string title = "水果店进了一批苹果和桃子，进6箱苹果和2箱桃子需要" + b + "元，进3箱苹果和2箱桃子需要" + price + "元。那么进一箱苹果需要(      )元钱。";
         problem = title + "&" + rihgtData;
@@ -418,8 +417,7 @@ public partial class QuestionMethod_2
         rihgtData = "usually";
         topicName = "";
         // Doubling the output adds exactly one more of the original amount, so the answer is numT.
-        int num = numT;
-        resultData = num + "";
+        resultData = numT + "";
 
         string title = "加工厂生产布娃娃，原来每天能做" + numT + "个，现在产量是原来的" + 2 + "倍，现在比原来多做(       )个。";
         problem = title + "&" + rihgtData;

@@ -305,8 +305,7 @@ public partial class QuestionMethod_3
 			// The length is built as num1*num2, so the strip splits into exactly num2 squares.
 			int a = num1 * num2;
 		string s="一张长"+a+"厘米，宽"+num1+"厘米的长方形纸条，可以剪出(①)张边长"+num1+"厘米的正方形。";leftData=s;rihgtData="usually";topicName="";
-			int b=num2;
-			resultData=(b).ToString();
+			resultData=num2.ToString();
 			string w="一张长"+a+"厘米，宽"+num1+"厘米的长方形纸条，可以剪出(      )张边长"+num1+"厘米的正方形。";
 			problem=w+"&"+rihgtData;
 		}
