@@ -732,7 +732,7 @@ public partial class QuestionMethod_4
         leftData = "把直角2等分得到的小角是(①)°，把平角3等分得到的小角是(②)°，把周角6等分得到的小角是(③)°，把周角12等分得到的小角是(④)°。";
         rihgtData = "usually";
         topicName = "";
-        resultData = "45_30_60_30";
+        resultData = "45_60_60_30";
         problem = "把直角2等分得到的小角是(     )°，把平角3等分得到的小角是(     )°，把周角6等分得到的小角是(     )°，把周角12等分得到的小角是(     )°。" + "&" + rihgtData;
     }
 

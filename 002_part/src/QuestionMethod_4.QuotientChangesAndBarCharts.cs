@@ -45,7 +45,8 @@ public partial class QuestionMethod_4
     {
         // The count lies in 50..68.
         int num = Random.Range(51, 70) - 1;
-        int div = 5 * num;
+        // Both ends are planted, so num flowers leave num - 1 gaps of 5 metres.
+        int div = 5 * (num - 1);
         leftData = "一条街道长" + div + "米，在它的一侧从头到尾等距离地种上花，" +
             "两端都种上，一共种了" + num + "棵花，那么相邻两棵花之间的距离是(①)米?";
         rihgtData = "usually";

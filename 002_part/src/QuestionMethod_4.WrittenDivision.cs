@@ -248,11 +248,12 @@ partial class QuestionMethod_4 {
             m = which * 10 + Random.Range(1, 5);
             l = Random.Range(5, 10);
             n = l * m - Random.Range(1, m);
-            k = m + "×(\u00A0\u00A0)>" + n + "；";
-            qari1 = m + " × (      ) >" + n + "；";
+            // As the heading asks, the largest x with m·x < n: n lies just below l·m, so it is l−1.
+            k = m + "×(\u00A0\u00A0)<" + n + "；";
+            qari1 = m + " × (      ) <" + n + "；";
             qar = qar + k;
             qari2 = qari2 + qari1;
-            choose = l + "_";
+            choose = (l - 1) + "_";
             qa1 = qa1 + choose;
         }
         leftData = qari + qar;
