@@ -1002,14 +1002,14 @@ public partial class QuestionMethod_4
         problem = part1 + " ÷ " + num + " ≈ ";
         leftData = part1 + " ÷ " + num + " ≈ (";
         rihgtData = ")";
-        var num3 = (part1 / (float) num)+"";
+        var num3 = (part1 / (float) num).ToString(System.Globalization.CultureInfo.InvariantCulture);
         int num4;
         var v = num3.IndexOf('.');
         Debug.Log(v);
         // Rounds to the nearest whole by reading the first digit after the decimal point of the
         // float text, e.g. 200 ÷ 23 prints "8.695652", and '6' > '4' gives 9; this relies on the
-        // float text always holding a '.', and part1 is never an exact multiple of num because the
-        // added remainder is at least 1.
+        // float text always holding a '.' (written invariant, not in the device's culture), and
+        // part1 is never an exact multiple of num because the added remainder is at least 1.
         if (num3[v + 1] > '4')
         {
             num4 = part1 / num + 1;

@@ -1070,7 +1070,7 @@ public class QuestionMethod_5
         }
         float chu = Mathf.Round(second) / Mathf.Pow(10, k);    //除数
         //四舍五入为整数
-        string tetr = "" + first * System.Math.Pow(10, k) / (10 * second);
+        string tetr = (first * System.Math.Pow(10, k) / (10 * second)).ToString(System.Globalization.CultureInfo.InvariantCulture);
         int s = tetr.IndexOf('.');
         Debug.Log(s);
         int result;
