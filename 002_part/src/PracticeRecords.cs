@@ -18,6 +18,7 @@ public class PracticeRecords : MonoBehaviour
     GameObject _tipsText;
     public static int deleteNum;
     int showDeleteNum;
+    int showPracticeNum;
     List<GameObject> practiceContentChilds=new List<GameObject>();
     List<string> deleteList = new List<string>();
     private string appPath;
@@ -51,6 +52,7 @@ public class PracticeRecords : MonoBehaviour
     {
         DeleteChilds();//先销毁所有子物体
         int num = Utils.practiceDataList.Count;
+        showPracticeNum = num;
         int totalChoose = 0;
         int rightChoose = 0;
         if (num ==0)
@@ -221,7 +223,10 @@ public class PracticeRecords : MonoBehaviour
     /// </summary>
     private void ClearUtilList()
     {
-        List<PracticeRecordData> practiceList = new List<PracticeRecordData>();
+        // A drill started from a row's summary (再练一次) puts its record in front of the rows shown,
+        // so those records are kept and the rows' indices move past them.
+        int addNum = Utils.practiceDataList.Count - showPracticeNum;
+        List<PracticeRecordData> practiceList = Utils.practiceDataList.GetRange(0, addNum);
         for (int i=0;i< practiceContentChilds.Count;i++)
         {
             string name = practiceContentChilds[i].name;
@@ -232,7 +237,7 @@ public class PracticeRecords : MonoBehaviour
             {
                 string[] str = name.Split('_');
                 int num = int.Parse(str[str.Length-1]);
-                practiceList.Add(Utils.practiceDataList[num]);
+                practiceList.Add(Utils.practiceDataList[num + addNum]);
                 Debug.Log(name);
             }
             
