@@ -124,6 +124,28 @@ public class GeneratorTests
             }
         }
         Assert.Matches("^((\\d)=\\2 ){4}$", digits);
+        // grade 4 能力提升: angles split evenly, blanks filled to the heading's 最大/最小, and the street's length has a gap fewer than its flowers
+        for (int n = 1; n <= 34; n++)
+        {
+            fourth.CallTheCorrespondingMethod_Billing(20, n, 34);
+            if (fourth.leftData.StartsWith("把直角2等分"))
+            {
+                Assert.Equal(90 / 2 + "_" + 180 / 3 + "_" + 360 / 6 + "_" + 360 / 12, fourth.resultData);
+            }
+        }
+        for (int n = 1; n <= 25; n++)
+        {
+            fourth.CallTheCorrespondingMethod_Billing(50, n, 25);
+            Match street = Regex.Match(fourth.leftData, "街道长(\\d+)米.*一共种了(\\d+)棵花");
+            if (street.Success)
+            {
+                Assert.Equal(int.Parse(street.Groups[1].Value), int.Parse(fourth.resultData) * (int.Parse(street.Groups[2].Value) - 1));
+            }
+            bool largest = fourth.leftData.Contains("最大能填几");
+            string keys = string.Join("_", Regex.Matches(fourth.leftData, "(\\d+)×\\(\u00A0\u00A0\\)([<>])(\\d+)").Cast<Match>().Select(m =>
+                (m.Groups[2].Value == "<") != largest ? "sign" : largest ? (int.Parse(m.Groups[3].Value) - 1) / int.Parse(m.Groups[1].Value) + "" : int.Parse(m.Groups[3].Value) / int.Parse(m.Groups[1].Value) + 1 + ""));
+            Assert.True(keys == "" || keys == fourth.resultData, fourth.leftData + fourth.resultData);
+        }
         foreach (int puzzle in new[] { 3, 5 })
         {
             fourth.CallTheCorrespondingMethod_Billing(70, puzzle, 14);
@@ -149,6 +171,28 @@ public class GeneratorTests
             Assert.Equal(topic == 5 ? exact : decimal.Round(exact, decimals, MidpointRounding.AwayFromZero), decimal.Parse(fifth.resultData));
         }
         Assert.True(worked > 8000);
+        // grade 4 口算 and grade 5 笔算 ≈: the quotient is rounded half up where the phone writes a decimal comma too
+        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            for (int i = 0; i < 200; i++)
+            {
+                Utils.myCalTye = MyCalculationType.Calculation;
+                fourth.CallTheCorrespondingMethod(21);
+                Utils.myCalTye = MyCalculationType.Written;
+                fifth.CallTheCorrespondingMethod(11);
+                foreach (string shown in new[] { fourth.leftData + "=" + fourth.resultData, fifth.leftData + "=" + fifth.resultData })
+                {
+                    Match quotient = Regex.Match(shown, "^([0-9,]+) ÷ ([0-9,]+) ≈.*=(\\d+)$");
+                    Assert.Equal(decimal.Round(decimal.Parse(quotient.Groups[1].Value) / decimal.Parse(quotient.Groups[2].Value), MidpointRounding.AwayFromZero) + "", quotient.Groups[3].Value);
+                }
+            }
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
         // grade 6: a difference of fractions is never negative, and the longest answer (7 digits) fits the pad
         Utils.myCalTye = MyCalculationType.Calculation;
         QuestionMethod_6 sixth = new QuestionMethod_6();

@@ -151,6 +151,26 @@ public class RecordsTests
     }
 
     [Fact]
+    public void ADrillPlayedAgainFromARowIsKeptWhenAnotherRowIsDeleted()
+    {
+        string folder = OpenPage(1, Drill("a", 1, 0, "5月3日"), Drill("b", 1, 0, "5月3日"));
+        Game.Click("PracticePre_0");
+        Game.Click("againBtn");
+        while (GameObject.Find("computePanel") != null)
+        {
+            Game.Click("skipBtn");
+        }
+        Game.Click("closeOverBtn");
+        Game.Click("editBtn");
+        Game.Click("PracticePre_1/toggle");
+        Game.Click("clearText");
+        string day = DateTime.Now.Month + "月" + DateTime.Now.Day + "日";
+        Assert.Equal(day + ",PracticePre_0:a,5月3日,PracticePre_1:a", Page());
+        Assert.Equal(2, SavedCount(folder, 1));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void ClearAllEmptiesThePageAndTheFile()
     {
         string folder = OpenPage(1, Drill("a", 1, 0, "5月3日"), Drill("b", 1, 0, "5月2日"));
