@@ -142,9 +142,14 @@ public class GeneratorTests
                 Assert.Equal(int.Parse(street.Groups[1].Value), int.Parse(fourth.resultData) * (int.Parse(street.Groups[2].Value) - 1));
             }
             bool largest = fourth.leftData.Contains("最大能填几");
-            string keys = string.Join("_", Regex.Matches(fourth.leftData, "(\\d+)×\\(\u00A0\u00A0\\)([<>])(\\d+)").Cast<Match>().Select(m =>
-                (m.Groups[2].Value == "<") != largest ? "sign" : largest ? (int.Parse(m.Groups[3].Value) - 1) / int.Parse(m.Groups[1].Value) + "" : int.Parse(m.Groups[3].Value) / int.Parse(m.Groups[1].Value) + 1 + ""));
-            Assert.True(keys == "" || keys == fourth.resultData, fourth.leftData + fourth.resultData);
+            string keys = "";
+            foreach (Match blank in Regex.Matches(fourth.leftData, "(\\d+)×\\(\u00A0\u00A0\\)([<>])(\\d+)"))
+            {
+                int times = int.Parse(blank.Groups[1].Value), bound = int.Parse(blank.Groups[3].Value);
+                Assert.True(largest == (blank.Groups[2].Value == "<"), fourth.leftData);
+                keys += (largest ? (bound - 1) / times : bound / times + 1) + "_";
+            }
+            Assert.True(keys == "" || keys == fourth.resultData + "_", fourth.leftData + fourth.resultData);
         }
         foreach (int puzzle in new[] { 3, 5 })
         {
